@@ -4,8 +4,8 @@ namespace WindowsApplication2
     using System.Windows.Forms;
     using Language;
 
-    using PELRAVEL.Meter.MeterIO;
-    using PELRAVEL.Meter.MeterControlLibrary;
+    using MeterIO;
+    using MeterControlLibrary;
 
 
     public partial class ConfigurationForm : Form
