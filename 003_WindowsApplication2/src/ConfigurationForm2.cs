@@ -164,12 +164,11 @@ namespace WindowsApplication2
 					return;
 				}
 			}
-			// Every ComboBox placed directly in groupBox6 must have a value. This covers hidden
-			// schedule rows too, because Visible is not tested, so rows for unused seasons still
-			// need an entry.
+			// Every visible ComboBox placed directly in groupBox6 must have a value. The hidden
+			// rows of unused seasons are skipped.
 			for (int i = 0; i<groupBox6.Controls.Count; i++)
 			{
-				if (groupBox6.Controls[i] is ComboBox && 
+				if (groupBox6.Controls[i] is ComboBox && groupBox6.Controls[i].Visible &&
 					(groupBox6.Controls[i] as ComboBox).Text == string.Empty)
 				{
 					MessageBox.Show(comboBox6.Items[53].ToString());

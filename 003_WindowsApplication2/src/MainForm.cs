@@ -24,10 +24,12 @@ namespace WindowsApplication2
 		private System.Windows.Forms.MenuItem menuItem10;
 		private System.Windows.Forms.MenuItem menuItem11;
 		private System.Windows.Forms.MenuItem menuItem12;
+		private System.Windows.Forms.MenuItem menuItem13;
 		private System.Windows.Forms.ToolBar toolBar1;
 		private System.Windows.Forms.ToolBarButton toolBarButton1;
 		private System.Windows.Forms.ToolBarButton toolBarButton2;
 		private System.Windows.Forms.ToolBarButton toolBarButton3;
+		private System.Windows.Forms.ToolBarButton toolBarButton4;
 		private System.Windows.Forms.StatusBar statusBar1;
 		private System.Windows.Forms.StatusBarPanel statusBarPanel1;
 		public AxTariffComDevice.AxTariffCom axTariffCom1;
@@ -87,10 +89,12 @@ namespace WindowsApplication2
 			this.menuItem10 = new System.Windows.Forms.MenuItem();
 			this.menuItem11 = new System.Windows.Forms.MenuItem();
 			this.menuItem12 = new System.Windows.Forms.MenuItem();
+			this.menuItem13 = new System.Windows.Forms.MenuItem();
 			this.toolBar1 = new System.Windows.Forms.ToolBar();
 			this.toolBarButton1 = new System.Windows.Forms.ToolBarButton();
 			this.toolBarButton2 = new System.Windows.Forms.ToolBarButton();
 			this.toolBarButton3 = new System.Windows.Forms.ToolBarButton();
+			this.toolBarButton4 = new System.Windows.Forms.ToolBarButton();
 			this.statusBar1 = new System.Windows.Forms.StatusBar();
 			this.statusBarPanel1 = new System.Windows.Forms.StatusBarPanel();
 			this.axTariffCom1 = new AxTariffComDevice.AxTariffCom();
@@ -130,7 +134,8 @@ namespace WindowsApplication2
 			this.menuItem4.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
 																					  this.menuItem5,
 																					  this.menuItem6,
-																					  this.menuItem7});
+																					  this.menuItem7,
+																					  this.menuItem13});
 			this.menuItem4.Text = "Meter";
 			// 
 			// menuItem5
@@ -150,6 +155,12 @@ namespace WindowsApplication2
 			this.menuItem7.Index = 2;
 			this.menuItem7.Text = "Log file";
 			this.menuItem7.Click += new System.EventHandler(this.menuItem7_Click);
+			// 
+			// menuItem13
+			// 
+			this.menuItem13.Index = 3;
+			this.menuItem13.Text = "Configuration";
+			this.menuItem13.Click += new System.EventHandler(this.menuItem13_Click);
 			// 
 			// menuItem8
 			// 
@@ -191,7 +202,8 @@ namespace WindowsApplication2
 			this.toolBar1.Buttons.AddRange(new System.Windows.Forms.ToolBarButton[] {
 																						this.toolBarButton1,
 																						this.toolBarButton2,
-																						this.toolBarButton3});
+																						this.toolBarButton3,
+																						this.toolBarButton4});
 			this.toolBar1.DropDownArrows = true;
 			this.toolBar1.Location = new System.Drawing.Point(0, 0);
 			this.toolBar1.Name = "toolBar1";
@@ -212,6 +224,10 @@ namespace WindowsApplication2
 			// toolBarButton3
 			// 
 			this.toolBarButton3.Text = "Log file";
+			// 
+			// toolBarButton4
+			// 
+			this.toolBarButton4.Text = "Configuration";
 			// 
 			// statusBar1
 			// 
@@ -301,6 +317,17 @@ namespace WindowsApplication2
 			f.Show();
 		}
 
+		// Meter -> Configuration: the form disables the item while it is open.
+		private void menuItem13_Click(object sender, System.EventArgs e)
+		{
+			ConfigurationForm f=new ConfigurationForm();
+			f.SetMainMio(ref mio2);
+			f.SetConfigurationArray(ref ConfigurationArray);
+			f.SetNewButtonClick(ref NewButtonClick);
+			f.SetMainMenuItem(ref menuItem13);
+			f.Show();
+		}
+
 		// Port -> COM1 ... COM4: settings.txt, the device and the status bar follow.
 		private void PortMenuItem_Click(object sender, System.EventArgs e)
 		{
@@ -317,6 +344,7 @@ namespace WindowsApplication2
 			if(e.Button==toolBarButton1 && menuItem5.Enabled) menuItem5_Click(sender,e);
 			if(e.Button==toolBarButton2 && menuItem6.Enabled) menuItem6_Click(sender,e);
 			if(e.Button==toolBarButton3 && menuItem7.Enabled) menuItem7_Click(sender,e);
+			if(e.Button==toolBarButton4 && menuItem13.Enabled) menuItem13_Click(sender,e);
 		}
 	}
 }

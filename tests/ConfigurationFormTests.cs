@@ -1,0 +1,209 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using WindowsApplication2;
+using Xunit;
+
+// ConfigurationForm opened as the main window opens it (Meter -> Configuration), in a temporary
+// working directory holding the shipped settings.txt, tagnames.xxx and default.pro.
+public class ConfigurationFormTests : IDisposable
+{
+	readonly string oldDir = Environment.CurrentDirectory;
+	readonly string dir = Path.Combine(Path.GetTempPath(), "cfgtest" + Guid.NewGuid().ToString("N"));
+	readonly MainForm main = new MainForm();
+	ConfigurationForm form;
+
+	public ConfigurationFormTests()
+	{
+		Directory.CreateDirectory(Path.Combine(dir, "etc"));
+		foreach (string f in new[] { "settings.txt", "tagnames.xxx", "default.pro" })
+			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, f), Path.Combine(dir, f));
+		Environment.CurrentDirectory = dir;
+	}
+
+	public void Dispose()
+	{
+		if (form != null && !form.IsDisposed) form.Close();
+		main.Dispose();
+		Environment.CurrentDirectory = oldDir;
+		Directory.Delete(dir, true);
+	}
+
+	static T Get<T>(object o, string name) =>
+		(T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+	ComboBox Cb(string name) => Get<ComboBox>(form, name);
+	Control C(string name) => Get<Control>(form, name);
+	void Click(string button) => Get<Button>(form, button).PerformClick();
+	string Msg(int i) => Cb("comboBox6").Items[i].ToString();
+
+	void Open()
+	{
+		Get<MenuItem>(main, "menuItem13").PerformClick();
+		form = Application.OpenForms.OfType<ConfigurationForm>().Last();
+	}
+
+	// Runs act while a timer closes the message box it shows; gives the box's text, or null.
+	static string MessageDuring(Action act)
+	{
+		string text = null;
+		Timer t = new Timer { Interval = 50 };
+		t.Tick += (s, e) =>
+		{
+			Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+			if (box == null) return;
+			t.Stop();
+			text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+			box.Close();
+		};
+		t.Start();
+		try { act(); } finally { t.Stop(); }
+		return text;
+	}
+
+	// Runs act while a timer types path into the file dialog it opens and presses Save / Open.
+	static void FileDialogDuring(string path, Action act)
+	{
+		Timer t = new Timer { Interval = 50 };
+		t.Tick += (s, e) =>
+		{
+			foreach (Form f in Application.OpenForms)
+			{
+				Button ok = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Save" || b.Text == "Open");
+				ComboBox name = f.Controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+				if (ok == null || name == null) continue;
+				t.Stop();
+				name.Text = path;
+				ok.PerformClick();
+				return;
+			}
+		};
+		t.Start();
+		try { act(); } finally { t.Stop(); }
+	}
+
+	[Fact]
+	public void Open_ShowsDefaultPro_WithOnlyTheUsedRows()
+	{
+		MenuItem item = Get<MenuItem>(main, "menuItem13");
+		Open();
+		Assert.False(item.Enabled);
+		Assert.Equal(new[] { "2", "1", "1", "OFF", "Not Used", "2", "2" },
+			new[] { "comboBox1", "comboBox4", "comboBox2", "comboBox3", "comboBox5", "comboBoxSeasonNumber", "comboBoxDayNumber" }.Select(n => Cb(n).Text));
+		Assert.Equal(new[] { "Summer", "Winter", "Workday", "Weekend" },
+			new[] { "textBox1", "textBox2", "textBox8", "textBox7" }.Select(n => C(n).Text));
+		Assert.Equal("Workday", Cb("comboBoxFri2").Text);
+		Assert.Equal("Weekend", Cb("comboBoxSan1").Text);
+		Assert.True(Cb("comboBoxMon2").Visible && C("textBox2").Visible && Cb("comboBox3").Visible);
+		Assert.False(Cb("comboBoxMon3").Visible || C("textBox3").Visible || Cb("comboBox5").Visible);
+		form.Close();
+		Assert.True(item.Enabled);
+	}
+
+	[Fact]
+	public void Ok_HandsTheNewSettingsToTheMainWindow()
+	{
+		Open();
+		Cb("comboBoxMon1").Text = "Weekend";
+		Cb("comboBox4").Text = "2";
+		Cb("comboBox3").Text = "ON";
+		Get<RadioButton>(form, "radioButton1").PerformClick();
+		Cb("comboBoxSumHour").Text = "05";
+		Cb("comboBoxWinHour").Text = "04";
+		Cb("comboBoxSummerTime").Text = Cb("comboBoxNormalTime").Text = "Last";
+		Cb("comboBoxSummerMonth").Text = "March";
+		Cb("comboBoxWinterMonth").Text = "October";
+
+		// The rows of seasons 3 and 4 are hidden and empty: they do not stop OK.
+		Assert.Null(MessageDuring(() => Click("buttonOK")));
+		Assert.False(form.Visible);
+
+		string[] ca = main.ConfigurationArray;
+		Func<string, string> value = label => ca[Array.IndexOf(ca, label) + 1];
+		Assert.Equal(new[] { "Weekend", "Workday", "2", "ON", "ON", "05", "04" },
+			new[] { "Default Monday1 state:", "Default Monday2 state:", "Default Tariff state:", "Default Relay1 state:", "Default Winter/Summer state:", "dstEnterHour:", "dstExitHour:" }.Select(value));
+		Assert.Equal(new byte[] { 1, 0, 0, 1 }, new[] { main.mio2.getDateType(0, 0), main.mio2.getDateType(0, 1), main.mio2.getDateType(2, 0), main.mio2.getDateType(6, 1) });
+		Assert.Equal(new byte[] { 1, 1, 0 }, new byte[] { 0, 1, 2 }.Select(p => main.mio2.getDefaultState(p)));
+		Assert.Equal(5, main.mio2.GetDayLingtSavingTimeEnterHour());
+		Assert.Equal(4, main.mio2.GetDayLingtSavingTimeExitHour());
+
+		// Opened again, the form shows what it handed over.
+		Open();
+		Assert.Equal("Weekend", Cb("comboBoxMon1").Text);
+		Assert.Equal("05", Cb("comboBoxSumHour").Text);
+	}
+
+	[Fact]
+	public void Ok_RefusesAnIncompleteForm_WithItsMessage_AndStaysOpen()
+	{
+		var cases = new (Action spoil, int message)[]
+		{
+			(() => Cb("comboBox1").SelectedIndex = -1, 23),   // no number of tariffs
+			(() => Cb("comboBox4").Text = "3", 137),          // default tariff 3 of 2
+			(() => Cb("comboBox2").Text = "2", 65),           // two relays, relay 2 not used
+			(() => C("textBox2").Text = "", 40),              // season 2 without a name
+			(() => Cb("comboBoxTue2").SelectedIndex = -1, 53) // an empty weekday box
+		};
+		foreach (var c in cases)
+		{
+			Open();
+			c.spoil();
+			Assert.Equal(Msg(c.message), MessageDuring(() => Click("buttonOK")));
+			Assert.True(form.Visible);
+			form.Close();
+		}
+		Assert.Null(main.ConfigurationArray[0]);
+	}
+
+	[Fact]
+	public void Save_WritesAProFileAndMakesItCurrent_Open_ReadsItBack()
+	{
+		Open();
+		C("textBox1").Text = "High";
+		Cb("comboBoxWed2").Text = "Weekend";
+		string path = Path.Combine(dir, "saved.pro");
+		FileDialogDuring(path, () => Click("button1"));
+
+		string[] lines = File.ReadAllLines(path);
+		int begin = Array.IndexOf(lines, "intervals data begin:");
+		Assert.Equal(File.ReadAllLines("tagnames.xxx").Where(l => !l.StartsWith("dst")), lines.Take(begin).Where((l, i) => i % 2 == 0));
+		Assert.Equal("High", lines[Array.IndexOf(lines, "Season1 name:") + 1]);
+		Assert.Equal("Weekend", lines[Array.IndexOf(lines, "Default Wednesday2 state:") + 1]);
+		Assert.Equal("4", lines[begin + 1 + 2]);   // Wednesday: season 1 day type 0, season 2 day type 1
+		Assert.Equal("intervals data end:", lines.Last());
+		Assert.Equal(path, File.ReadAllLines("settings.txt")[3]);
+
+		C("textBox1").Text = "Other";
+		Cb("comboBoxWed2").Text = "Workday";
+		FileDialogDuring(path, () => Click("button2"));
+		Assert.Equal("High", C("textBox1").Text);
+		Assert.Equal("Weekend", Cb("comboBoxWed2").Text);
+	}
+
+	[Fact]
+	public void SeasonCountShowsTheRows_DayTypeNamesRenameTheWeekdayEntries()
+	{
+		Open();
+		Cb("comboBoxSeasonNumber").Text = "3";
+		Assert.True(Cb("comboBoxSat3").Visible && C("textBox3").Visible);
+		Assert.Equal(Msg(6) + "3", C("textBox3").Text);
+		Assert.False(Cb("comboBoxSat4").Visible);
+		Cb("comboBoxSeasonNumber").Text = Msg(36);
+		Assert.True(Cb("comboBoxSat1").Visible);
+		Assert.False(Cb("comboBoxSat2").Visible || C("textBox2").Visible);
+
+		C("textBox7").Text = "Holiday";
+		Assert.Equal(new object[] { "Workday", "Holiday" }, Cb("comboBoxMon1").Items.Cast<object>());
+		Assert.Equal(new object[] { "Workday", "Holiday" }, Cb("comboBoxSan4").Items.Cast<object>());
+	}
+
+	[Fact]
+	public void Open_WithoutTheConfigurationFile_SaysSo_AndLoadsNothing()
+	{
+		File.Delete("default.pro");
+		string shown = MessageDuring(Open);
+		Assert.Equal(Msg(32), shown);
+		Assert.Equal("", Cb("comboBox1").Text);
+	}
+}
