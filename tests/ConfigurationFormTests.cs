@@ -44,17 +44,16 @@ public class ConfigurationFormTests : IDisposable
 		form = Application.OpenForms.OfType<ConfigurationForm>().Last();
 	}
 
-	// Runs act while a timer closes the message box it shows; gives the box's text, or null.
+	// Runs act while a timer closes the message box it shows; gives the first box's text, or null.
 	static string MessageDuring(Action act)
 	{
 		string text = null;
-		Timer t = new Timer { Interval = 50 };
+		Timer t = new Timer { Interval = 100 };
 		t.Tick += (s, e) =>
 		{
 			Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
 			if (box == null) return;
-			t.Stop();
-			text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+			text = text ?? (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
 			box.Close();
 		};
 		t.Start();
@@ -62,10 +61,11 @@ public class ConfigurationFormTests : IDisposable
 		return text;
 	}
 
-	// Runs act while a timer types path into the file dialog it opens and presses Save / Open.
+	// Runs act while a timer types path into the file dialog it opens and presses Save / Open
+	// (again on each tick until the dialog has gone).
 	static void FileDialogDuring(string path, Action act)
 	{
-		Timer t = new Timer { Interval = 50 };
+		Timer t = new Timer { Interval = 100 };
 		t.Tick += (s, e) =>
 		{
 			foreach (Form f in Application.OpenForms)
@@ -73,7 +73,6 @@ public class ConfigurationFormTests : IDisposable
 				Button ok = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Save" || b.Text == "Open");
 				ComboBox name = f.Controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
 				if (ok == null || name == null) continue;
-				t.Stop();
 				name.Text = path;
 				ok.PerformClick();
 				return;
