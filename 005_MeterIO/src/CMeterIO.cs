@@ -370,7 +370,7 @@ namespace MeterIO
 			public void LogChangedDayType(byte DayNumber, byte season1, byte season2, byte season3, byte season4)
 			{
 				string item;
-				item = String.Format("Defined new Daytype. Day: {0}, In Season1: {1}, In Season12 {2}, In Season3: {3}, In Season4: {4}, " 
+				item = String.Format("Defined new Daytype. Day: {0}, In Season1: {1}, In Season2: {2}, In Season3: {3}, In Season4: {4}, " 
 					, DayNumber, season1, season2 , season3 , season4);
 				_HistoryList.Add(item);
 			}
@@ -474,7 +474,7 @@ namespace MeterIO
 		{
 			// mDayType has 7 entries (0-6), so DayNumber must stay below 7 for the store to
 			// succeed.
-			if (DayNumber < 0 || DayNumber > 7)
+			if (DayNumber < 0 || DayNumber > 6)
 				return false;
 			if (season1 < 0 || season1 > 3)
 				return false;
@@ -541,7 +541,7 @@ namespace MeterIO
 
 			md.mDefaultState = DTariff;
 			//log
-			history.LogChangedDefaultState(DTariff, DR1, DR2);
+			history.LogChangedDefaultState(getDefaultState(0), getDefaultState(1), getDefaultState(2));
 			return true;
 		}
 		//функция вовращает значение выбраного параметра по умоляанию
