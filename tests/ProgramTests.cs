@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using WindowsApplication2;
 using Xunit;
@@ -49,6 +50,29 @@ public class ProgramTests
 			Assert.Equal("COM2", main.Controls.OfType<StatusBar>().Single().Panels[0].Text);
 			Assert.Equal("COM2", main.axTariffCom1.CommPort);
 			Assert.Equal("ENGLISH", File.ReadAllLines("settings.txt")[1]);
+		}
+	}
+
+	[Fact]
+	public void ToolbarButtons_OpenTheirMenuItemsWindowsOnce()
+	{
+		using (new ProgramDir())
+		{
+			bool password = false;
+			using (new Dialogs(f => { password = f is PSettingsForm; f.Close(); return true; }))
+			{
+				var main = new MainForm();
+				main.Show();
+				ToolBar bar = main.Controls.OfType<ToolBar>().Single();
+				MethodInfo click = typeof(ToolBar).GetMethod("OnButtonClick", BindingFlags.NonPublic | BindingFlags.Instance);
+
+				foreach (int i in new[] { 0, 1, 2, 2, 0 })
+					click.Invoke(bar, new object[] { new ToolBarButtonClickEventArgs(bar.Buttons[i]) });
+
+				Assert.Single(Application.OpenForms.OfType<DateTimeForm>());
+				Assert.True(password);
+				Assert.Single(Application.OpenForms.OfType<LogFileForm>());
+			}
 		}
 	}
 }
