@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -6,29 +7,18 @@ using System.Windows.Forms;
 using WindowsApplication2;
 using Xunit;
 
-// ConfigurationForm opened as the main window opens it (Meter -> Configuration), in a temporary
-// working directory holding the shipped settings.txt, tagnames.xxx and default.pro.
+// ConfigurationForm opened as the main window opens it (Meter -> Configuration), in the program's
+// working directory with the shipped settings.txt, tagnames.xxx and default.pro.
 public class ConfigurationFormTests : IDisposable
 {
-	readonly string oldDir = Environment.CurrentDirectory;
-	readonly string dir = Path.Combine(Path.GetTempPath(), "cfgtest" + Guid.NewGuid().ToString("N"));
+	readonly ProgramDir env = new ProgramDir();
 	readonly MainForm main = new MainForm();
 	ConfigurationForm form;
 
-	public ConfigurationFormTests()
-	{
-		Directory.CreateDirectory(Path.Combine(dir, "etc"));
-		foreach (string f in new[] { "settings.txt", "tagnames.xxx", "default.pro" })
-			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, f), Path.Combine(dir, f));
-		Environment.CurrentDirectory = dir;
-	}
-
 	public void Dispose()
 	{
-		if (form != null && !form.IsDisposed) form.Close();
+		env.Dispose();
 		main.Dispose();
-		Environment.CurrentDirectory = oldDir;
-		Directory.Delete(dir, true);
 	}
 
 	static T Get<T>(object o, string name) =>
@@ -44,43 +34,26 @@ public class ConfigurationFormTests : IDisposable
 		form = Application.OpenForms.OfType<ConfigurationForm>().Last();
 	}
 
-	// Runs act while a timer closes the message box it shows; gives the first box's text, or null.
-	static string MessageDuring(Action act)
+	// Runs act, answering the dialogs it opens; gives the texts of the message boxes shown.
+	static List<string> Answered(Action act, Func<Form, bool> handle = null)
 	{
-		string text = null;
-		Timer t = new Timer { Interval = 100 };
-		t.Tick += (s, e) =>
+		using (Dialogs d = new Dialogs(handle))
 		{
-			Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
-			if (box == null) return;
-			text = text ?? (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
-			box.Close();
-		};
-		t.Start();
-		try { act(); } finally { t.Stop(); }
-		return text;
+			act();
+			return d.Seen;
+		}
 	}
 
-	// Runs act while a timer types path into the file dialog it opens and presses Save / Open
-	// (again on each tick until the dialog has gone).
-	static void FileDialogDuring(string path, Action act)
+	// Answers a file dialog: types path as the file name and presses Save / Open.
+	static Func<Form, bool> FileDialog(string path) => f =>
 	{
-		Timer t = new Timer { Interval = 100 };
-		t.Tick += (s, e) =>
-		{
-			foreach (Form f in Application.OpenForms)
-			{
-				Button ok = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Save" || b.Text == "Open");
-				ComboBox name = f.Controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
-				if (ok == null || name == null) continue;
-				name.Text = path;
-				ok.PerformClick();
-				return;
-			}
-		};
-		t.Start();
-		try { act(); } finally { t.Stop(); }
-	}
+		Button ok = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Save" || b.Text == "Open");
+		ComboBox name = f.Controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+		if (ok == null || name == null) return false;
+		name.Text = path;
+		ok.PerformClick();
+		return true;
+	};
 
 	[Fact]
 	public void Open_ShowsDefaultPro_WithOnlyTheUsedRows()
@@ -98,6 +71,13 @@ public class ConfigurationFormTests : IDisposable
 		Assert.False(Cb("comboBoxMon3").Visible || C("textBox3").Visible || Cb("comboBox5").Visible);
 		form.Close();
 		Assert.True(item.Enabled);
+
+		// The toolbar button opens it too.
+		ToolBar bar = main.Controls.OfType<ToolBar>().Single();
+		typeof(ToolBar).GetMethod("OnButtonClick", BindingFlags.NonPublic | BindingFlags.Instance)
+			.Invoke(bar, new object[] { new ToolBarButtonClickEventArgs(bar.Buttons[3]) });
+		Assert.Single(Application.OpenForms.OfType<ConfigurationForm>());
+		Assert.False(item.Enabled);
 	}
 
 	[Fact]
@@ -115,7 +95,7 @@ public class ConfigurationFormTests : IDisposable
 		Cb("comboBoxWinterMonth").Text = "October";
 
 		// The rows of seasons 3 and 4 are hidden and empty: they do not stop OK.
-		Assert.Null(MessageDuring(() => Click("buttonOK")));
+		Assert.Empty(Answered(() => Click("buttonOK")));
 		Assert.False(form.Visible);
 
 		string[] ca = main.ConfigurationArray;
@@ -148,7 +128,7 @@ public class ConfigurationFormTests : IDisposable
 		{
 			Open();
 			c.spoil();
-			Assert.Equal(Msg(c.message), MessageDuring(() => Click("buttonOK")));
+			Assert.Equal(new[] { Msg(c.message) }, Answered(() => Click("buttonOK")));
 			Assert.True(form.Visible);
 			form.Close();
 		}
@@ -161,8 +141,8 @@ public class ConfigurationFormTests : IDisposable
 		Open();
 		C("textBox1").Text = "High";
 		Cb("comboBoxWed2").Text = "Weekend";
-		string path = Path.Combine(dir, "saved.pro");
-		FileDialogDuring(path, () => Click("button1"));
+		string path = Path.Combine(env.Dir, "saved.pro");
+		Answered(() => Click("button1"), FileDialog(path));
 
 		string[] lines = File.ReadAllLines(path);
 		int begin = Array.IndexOf(lines, "intervals data begin:");
@@ -175,7 +155,7 @@ public class ConfigurationFormTests : IDisposable
 
 		C("textBox1").Text = "Other";
 		Cb("comboBoxWed2").Text = "Workday";
-		FileDialogDuring(path, () => Click("button2"));
+		Answered(() => Click("button2"), FileDialog(path));
 		Assert.Equal("High", C("textBox1").Text);
 		Assert.Equal("Weekend", Cb("comboBoxWed2").Text);
 	}
@@ -201,8 +181,8 @@ public class ConfigurationFormTests : IDisposable
 	public void Open_WithoutTheConfigurationFile_SaysSo_AndLoadsNothing()
 	{
 		File.Delete("default.pro");
-		string shown = MessageDuring(Open);
-		Assert.Equal(Msg(32), shown);
+		List<string> shown = Answered(Open);
+		Assert.Equal(new[] { Msg(32) }, shown);
 		Assert.Equal("", Cb("comboBox1").Text);
 	}
 }
