@@ -65,8 +65,9 @@ public class ConfigurationFormTests : IDisposable
 			new[] { "comboBox1", "comboBox4", "comboBox2", "comboBox3", "comboBox5", "comboBoxSeasonNumber", "comboBoxDayNumber" }.Select(n => Cb(n).Text));
 		Assert.Equal(new[] { "Summer", "Winter", "Workday", "Weekend" },
 			new[] { "textBox1", "textBox2", "textBox8", "textBox7" }.Select(n => C(n).Text));
-		Assert.Equal("Workday", Cb("comboBoxFri2").Text);
-		Assert.Equal("Weekend", Cb("comboBoxSan1").Text);
+		string[] week = { "Workday", "Workday", "Workday", "Workday", "Workday", "Weekend", "Weekend" };
+		foreach (string season in new[] { "1", "2" })
+			Assert.Equal(week, new[] { "Mon", "Tue", "Wed", "Thu", "Fri", "Sat", "San" }.Select(d => Cb("comboBox" + d + season).Text));
 		Assert.True(Cb("comboBoxMon2").Visible && C("textBox2").Visible && Cb("comboBox3").Visible);
 		Assert.False(Cb("comboBoxMon3").Visible || C("textBox3").Visible || Cb("comboBox5").Visible);
 		form.Close();
