@@ -1,6 +1,6 @@
 namespace WindowsApplication2
 {
-    using AxInterop.TariffComDevice;
+    using AxTariffComDevice;
     using Language;
     using MeterControlLibrary;
     using MeterIO;
