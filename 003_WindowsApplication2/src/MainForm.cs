@@ -31,6 +31,8 @@ namespace WindowsApplication2
 		private System.Windows.Forms.StatusBar statusBar1;
 		private System.Windows.Forms.StatusBarPanel statusBarPanel1;
 		public AxTariffComDevice.AxTariffCom axTariffCom1;
+		private System.Windows.Forms.MenuItem menuItemSwitchpointprofile;
+		private System.Windows.Forms.ToolBarButton toolBarButtonSwitchpointprofile;
 		/// <summary>
 		/// Required designer variable.
 		/// </summary>
@@ -94,6 +96,8 @@ namespace WindowsApplication2
 			this.statusBar1 = new System.Windows.Forms.StatusBar();
 			this.statusBarPanel1 = new System.Windows.Forms.StatusBarPanel();
 			this.axTariffCom1 = new AxTariffComDevice.AxTariffCom();
+			this.menuItemSwitchpointprofile = new System.Windows.Forms.MenuItem();
+			this.toolBarButtonSwitchpointprofile = new System.Windows.Forms.ToolBarButton();
 			((System.ComponentModel.ISupportInitialize)(this.statusBarPanel1)).BeginInit();
 			this.SuspendLayout();
 			// 
@@ -236,6 +240,17 @@ namespace WindowsApplication2
 			this.axTariffCom1.TabIndex = 2;
 			this.axTariffCom1.Visible = false;
 			// 
+			// menuItemSwitchpointprofile
+			// 
+			this.menuItemSwitchpointprofile.Text = "Switchpoint profile";
+			this.menuItemSwitchpointprofile.Click += new System.EventHandler(this.menuItemSwitchpointprofile_Click);
+			this.menuItem4.MenuItems.Add(this.menuItemSwitchpointprofile);
+			// 
+			// toolBarButtonSwitchpointprofile
+			// 
+			this.toolBarButtonSwitchpointprofile.Text = "Switchpoint profile";
+			this.toolBar1.Buttons.Add(this.toolBarButtonSwitchpointprofile);
+			// 
 			// MainForm
 			// 
 			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
@@ -301,6 +316,22 @@ namespace WindowsApplication2
 			f.Show();
 		}
 
+		// Meter -> Switchpoint profile: the form disables the item while it is open.
+		private void menuItemSwitchpointprofile_Click(object sender, System.EventArgs e)
+		{
+			Switchpointprofile f=new Switchpointprofile();
+			f.SetToolbar(ref toolBar1, ref menuItem7, ref menuItem11);
+			f.SetOldSeasonsNames(ref OldSeasonsNames);
+			f.SetOldDayTypesNames(ref OldDayTypesNames);
+			f.SetNewButtonClick(ref NewButtonClick);
+			f.SetTariffCommDevice(ref axTariffCom1);
+			f.SetConfigurationArray(ref ConfigurationArray);
+			f.SetMainMio(ref mio);
+			f.SetMainMio2(ref mio2);
+			f.SetMainMenuItem(ref menuItemSwitchpointprofile);
+			f.Show();
+		}
+
 		// Port -> COM1 ... COM4: settings.txt, the device and the status bar follow.
 		private void PortMenuItem_Click(object sender, System.EventArgs e)
 		{
@@ -317,6 +348,7 @@ namespace WindowsApplication2
 			if(e.Button==toolBarButton1 && menuItem5.Enabled) menuItem5_Click(sender,e);
 			if(e.Button==toolBarButton2 && menuItem6.Enabled) menuItem6_Click(sender,e);
 			if(e.Button==toolBarButton3 && menuItem7.Enabled) menuItem7_Click(sender,e);
+			if(e.Button==toolBarButtonSwitchpointprofile && menuItemSwitchpointprofile.Enabled) menuItemSwitchpointprofile_Click(sender,e);
 		}
 	}
 }

@@ -1,0 +1,404 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using MeterIO;
+using WindowsApplication2;
+using Xunit;
+
+// Switchpointprofile as the main window opens it (Meter -> Switchpoint profile) on the shipped
+// default.pro, in a temporary working folder. Modal dialogs and message boxes are answered by a
+// timer in the test.
+public class SwitchpointprofileTests : IDisposable
+{
+	const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+	readonly string oldDir = Environment.CurrentDirectory;
+	readonly string dir = Path.Combine(Path.GetTempPath(), "spp" + Guid.NewGuid().ToString("N"));
+	readonly MainForm main;
+	readonly List<string> messages = new List<string>();
+	Switchpointprofile f;
+
+	public SwitchpointprofileTests()
+	{
+		string src = AppDomain.CurrentDomain.BaseDirectory;
+		Directory.CreateDirectory(Path.Combine(dir, "etc"));
+		Directory.CreateDirectory(Path.Combine(dir, "Language"));
+		foreach (string name in new[] { "settings.txt", "default.pro", "tagnames.xxx" })
+			File.Copy(Path.Combine(src, name), Path.Combine(dir, name));
+		foreach (string lng in Directory.GetFiles(Path.Combine(src, "Language")))
+			File.Copy(lng, Path.Combine(dir, "Language", Path.GetFileName(lng)));
+		Environment.CurrentDirectory = dir;
+		main = new MainForm();
+		main.Show();
+		f = Open();
+	}
+
+	public void Dispose()
+	{
+		foreach (Form x in Application.OpenForms.Cast<Form>().ToArray())
+			x.Dispose();
+		Environment.CurrentDirectory = oldDir;
+		Directory.Delete(dir, true);
+	}
+
+	MenuItem Item()
+	{
+		return main.Menu.MenuItems.Cast<MenuItem>().SelectMany(m => m.MenuItems.Cast<MenuItem>()).First(m => m.Text == "Switchpoint profile");
+	}
+
+	Switchpointprofile Open()
+	{
+		Item().PerformClick();
+		return Application.OpenForms.OfType<Switchpointprofile>().Last();
+	}
+
+	static object Field(object o, string name) { return o.GetType().GetField(name, Any).GetValue(o); }
+	T C<T>(string name) where T : Control { return (T)f.Controls.Find(name, true)[0]; }
+	CMeterIO Mio { get { return (CMeterIO)Field(f, "mio"); } }
+	DataRowCollection Rows(string table) { return ((DataTable)Field(f, table)).Rows; }
+	void Page(int i) { C<TabControl>("tabControl1").SelectedIndex = i; }
+	void Set(string combo, string text) { C<ComboBox>(combo).Text = text; }
+	void Check(string radio) { C<RadioButton>(radio).Checked = true; }
+
+	// Raises a control's event as the user would (Click on a grid row, ...).
+	void Raise(string control, string ev, object args = null)
+	{
+		typeof(Control).GetMethod("On" + ev, Any).Invoke(C<Control>(control), new[] { args ?? EventArgs.Empty });
+	}
+
+	void PickRow(string grid, int row)
+	{
+		C<DataGrid>(grid).CurrentRowIndex = row;
+		Raise(grid, "Click");
+	}
+
+	string ProValue(string label)
+	{
+		string[] lines = File.ReadAllLines(Path.Combine(dir, "default.pro"));
+		return lines[Array.IndexOf(lines, label) + 1];
+	}
+
+	// Presses the button; each modal dialog it opens is answered by the next action, and each
+	// message box is closed and its text kept in messages.
+	void Press(string button, params Action<Form>[] dialogs)
+	{
+		var queue = new Queue<Action<Form>>(dialogs);
+		var seen = new HashSet<Form>();
+		var timer = new Timer { Interval = 100 };
+		timer.Tick += (s, e) =>
+		{
+			foreach (Form d in Application.OpenForms.Cast<Form>().ToArray())
+			{
+				if (!d.Modal || !d.Visible || seen.Contains(d)) continue;
+				seen.Add(d);
+				if (d.GetType().Name == "MessageBoxForm")
+				{
+					messages.Add((string)Field(d, "msgbox_text"));
+					d.Close();
+				}
+				else if (queue.Count > 0)
+					queue.Dequeue()(d);
+				else
+				{
+					messages.Add("unexpected " + d.GetType().Name);
+					d.Close();
+				}
+				return;
+			}
+		};
+		timer.Start();
+		try { C<Button>(button).PerformClick(); }
+		finally { timer.Stop(); timer.Dispose(); }
+	}
+
+	static Control Find(Form d, Func<Control, bool> which)
+	{
+		return d.Controls.Cast<Control>().First(which);
+	}
+
+	// The file dialog: the name typed into its "File name:" box, then Save or Open.
+	static Action<Form> FileDialog(string path)
+	{
+		return d =>
+		{
+			Control label = Find(d, c => c.Text == "File name:");
+			Find(d, c => c.GetType() == typeof(ComboBox) && Math.Abs(c.Top - label.Top) < 10).Text = path;
+			((Button)Find(d, c => c.Text == "Save" || c.Text == "Open")).PerformClick();
+		};
+	}
+
+	Action<Form> Password(string pw, bool thenCancel = false)
+	{
+		return d =>
+		{
+			((TextBox)Field(d, "textBox1")).Text = pw;
+			((Button)Field(d, "button1")).PerformClick();
+			messages.Add(((Label)Field(d, "label2")).Text);
+			if (thenCancel) ((Button)Field(d, "button2")).PerformClick();
+		};
+	}
+
+	Action<Form> Information()
+	{
+		return d =>
+		{
+			messages.Add(((Label)Field(d, "label2")).Text);
+			((Button)Field(d, "button1")).PerformClick();
+		};
+	}
+
+	string Msg(int i) { return C<ComboBox>("comboBox1").Items[i].ToString(); }
+
+	void AddDaily(string hour, string minute, int season, int dayType, string tariff)
+	{
+		Page(0);
+		Set("comboBox6", hour);
+		Set("comboBox7", minute);
+		C<ComboBox>("comboBoxDSPSeasons").SelectedIndex = season;
+		C<ComboBox>("comboBoxDSPDayTypes").SelectedIndex = dayType;
+		Set("comboBoxDSPTariffs", tariff);
+		Press("buttonAdd");
+	}
+
+	void AddYearly(string month, string day, string dow, string radio)
+	{
+		Page(1);
+		Set("comboBoxYSPMonth", month);
+		Set("comboBoxYSPDayNumber", day);
+		Set("comboBoxYSPDoW", dow);
+		Check(radio);
+		Press("button4");
+	}
+
+	void AddNonRepeating(string year, string month, string day, string radio)
+	{
+		Page(2);
+		Set("comboBoxNRSPYear", year);
+		Set("comboBoxNRSPMonth", month);
+		Set("comboBoxNRSPDayNumber", day);
+		Check(radio);
+		Press("buttonAddNRSP");
+	}
+
+	[Fact]
+	public void OpenShowsTheConfigurationOfDefaultPro()
+	{
+		Assert.False(Item().Enabled);
+		string season1 = ProValue("Season1 name:"), dayType2 = ProValue("DayType2 name:");
+		Assert.Equal(new[] { "1", "2", Msg(15) }, C<ComboBox>("comboBoxDSPTariffs").Items.Cast<object>().Select(o => o.ToString()));
+		Assert.Equal(ProValue("Default Tariff state:"), C<ComboBox>("comboBoxDSPTariffs").Text);
+		Assert.Equal(new[] { season1, ProValue("Season2 name:") }, C<ComboBox>("comboBoxDSPSeasons").Items.Cast<string>());
+		Assert.Equal(new[] { ProValue("DayType1 name:"), dayType2 }, C<ComboBox>("comboBoxDSPDayTypes").Items.Cast<string>());
+		Assert.True(C<RadioButton>("radioButtonSeason1").Visible && !C<RadioButton>("radioButtonSeason3").Visible);
+		Assert.Equal(Msg(12) + " " + dayType2, C<RadioButton>("radioButtonD22").Text);
+		Assert.True(C<ComboBox>("comboBox4").Visible);
+		Assert.False(C<ComboBox>("comboBox5").Visible);
+		Assert.Equal(main.mio2.getDefaultState(0), f.Controls.Find("meterDailySwitchpointControl1", true).Cast<MeterControlLibrary.MeterDailySwitchpointControl>().Single().DefaultTariff);
+		f.Close();
+		Assert.True(Item().Enabled);
+	}
+
+	[Fact]
+	public void DailyPointIsAddedChangedAndRemoved()
+	{
+		var clock = (MeterControlLibrary.MeterDailySwitchpointControl)C<Control>("meterDailySwitchpointControl1");
+		AddDaily("7", "30", 0, 0, "2");
+		Assert.Empty(messages);
+		Assert.Equal(1, Mio.getDailySPCount());
+		CDailySwitchPoint p = Mio.getDailySwitchpoint(0);
+		Assert.Equal(new byte[] { 7, 2, 0, 0, 2 }, new[] { p.spHour, p.spQuarter, p.spSeason, p.spDayType, p.spFunction });
+		Assert.Equal("T2", Rows("MyInfoTable")[0][Msg(7)]);
+		Assert.Equal(1, clock.SPs.getCount(0));
+
+		PickRow("InfoGrid", 0);
+		Assert.Equal("07", C<ComboBox>("comboBox6").Text);
+		Set("comboBox6", "9");
+		Press("buttonChange");
+		Assert.Equal(1, Mio.getDailySPCount());
+		Assert.Equal(9, Mio.getDailySwitchpoint(0).spHour);
+		Assert.Equal((byte)9, Rows("MyInfoTable")[0][Msg(3)]);
+
+		PickRow("InfoGrid", 0);
+		Press("buttonRemoveRow");
+		Assert.Empty(messages);
+		Assert.Equal(0, Mio.getDailySPCount());
+		Assert.Equal(0, Rows("MyInfoTable").Count);
+		Assert.Equal(0, clock.SPs.getCount(0));
+	}
+
+	[Fact]
+	public void DailyDuplicateAndEmptyFieldAreRefused()
+	{
+		AddDaily("7", "30", 0, 0, "2");
+		AddDaily("7", "30", 0, 0, "2");
+		Assert.Equal(new[] { Msg(63) }, messages);
+		AddDaily("", "30", 0, 0, "2");
+		Assert.Equal(new[] { Msg(63), Msg(19) }, messages);
+		Assert.Equal(1, Mio.getDailySPCount());
+	}
+
+	[Fact]
+	public void DailyFiltersNarrowTheGrid()
+	{
+		AddDaily("7", "00", 0, 0, "1");
+		AddDaily("8", "00", 1, 0, "2");
+		AddDaily("9", "00", 1, 1, "1");
+		Check("radioButtonShowAllSeasons");
+		Check("radioButtonShowAllDayTypes");
+		Assert.Equal(3, Rows("MyInfoTable").Count);
+		Check("radioButtonSeason2");
+		Assert.Equal(new object[] { (byte)8, (byte)9 }, Rows("MyInfoTable").Cast<DataRow>().Select(r => r[Msg(3)]));
+		C<ComboBox>("comboBoxInfoSeason").SelectedIndex = 1;
+		C<ComboBox>("comboBoxInfoDayTypes").SelectedIndex = 1;
+		Assert.Equal(new object[] { (byte)9 }, Rows("MyInfoTable").Cast<DataRow>().Select(r => r[Msg(3)]));
+	}
+
+	[Fact]
+	public void YearlyPointIsAddedChangedAndRemoved()
+	{
+		AddYearly("March", "5", "Any", "radioButtonD1");
+		Assert.Empty(messages);
+		CYearlySwitchPoint p = Mio.getYearlySwitchpoint(0);
+		Assert.Equal(new byte[] { 3, 5, 0, 1 }, new[] { p.spMonth, p.spDay, p.spDayOfWeek, p.spFunction });
+		Assert.Equal("March", Rows("MyInfoTable2")[0][Msg(9)]);
+
+		PickRow("dataGrid2", 0);
+		C<DataGrid>("dataGrid2").CurrentCell = new DataGridCell(0, 1);
+		Assert.Equal("0", C<TextBox>("textBox5").Text);
+		Set("comboBoxYSPMonth", "April");
+		Press("button11");
+		Assert.Equal(1, Mio.getYearlySPCount());
+		Assert.Equal(4, Mio.getYearlySwitchpoint(0).spMonth);
+		Assert.Equal("April", Rows("MyInfoTable2")[0][Msg(9)]);
+
+		Press("button15");
+		Assert.Empty(messages);
+		Assert.Equal(0, Mio.getYearlySPCount());
+		Assert.Equal(0, Rows("MyInfoTable2").Count);
+	}
+
+	[Fact]
+	public void YearlyFilterNarrowsTheGridAndTheCalendarFillsTheFields()
+	{
+		AddYearly("March", "5", "Any", "radioButtonD1");
+		AddYearly("April", "6", "Any", "radioButtonS2");
+		Set("comboBoxInfoMonth", "April");
+		Assert.Equal(new object[] { "April" }, Rows("MyInfoTable2").Cast<DataRow>().Select(r => r[Msg(9)]));
+
+		C<MonthCalendar>("monthCalendar1").SetDate(new DateTime(2026, 3, 1));
+		Assert.Equal(new[] { "March", "1", "Sunday" }, new[] { "comboBoxYSPMonth", "comboBoxYSPDayNumber", "comboBoxYSPDoW" }.Select(n => C<ComboBox>(n).Text));
+		C<CheckBox>("checkBoxInfo1").Checked = true;
+		C<MonthCalendar>("monthCalendar1").SetDate(new DateTime(2026, 3, 5));
+		Assert.Equal(new[] { "March", "5", "Thursday" }, new[] { "comboBoxInfoMonth", "comboBoxInfoDayNumber_", "comboBoxInfoDoW" }.Select(n => C<ComboBox>(n).Text));
+		Assert.Equal(new object[] { "March" }, Rows("MyInfoTable2").Cast<DataRow>().Select(r => r[Msg(9)]));
+	}
+
+	[Fact]
+	public void NonRepeatingPointIsAddedChangedAndRemoved()
+	{
+		AddNonRepeating("2027", "May", "20", "radioButtonD22");
+		Assert.Empty(messages);
+		CNonRepeatingSwitchPoint p = Mio.getNonRepeatingSwitchPoint(0);
+		Assert.Equal(new byte[] { 27, 5, 20, 2 }, new[] { p.spYear, p.spMonth, p.spDay, p.spFunction });
+		Assert.Equal("2027", Rows("MyInfoTable3")[0][Msg(8)]);
+
+		C<RadioButton>("radioButtonS11").Checked = true;
+		PickRow("dataGrid3", 0);
+		Assert.True(C<RadioButton>("radioButtonD22").Checked);
+		Set("comboBoxNRSPDayNumber", "21");
+		Press("buttonChangeNRSP");
+		Assert.Equal(1, Mio.getNonRepeatingSPCount());
+		Assert.Equal(21, Mio.getNonRepeatingSwitchPoint(0).spDay);
+
+		PickRow("dataGrid3", 0);
+		Press("buttonRemoveNRSP");
+		Assert.Empty(messages);
+		Assert.Equal(0, Mio.getNonRepeatingSPCount());
+		Assert.Equal(0, Rows("MyInfoTable3").Count);
+	}
+
+	[Fact]
+	public void NonRepeatingFilterNarrowsTheGridAndTheCalendarFillsTheFields()
+	{
+		AddNonRepeating("2027", "May", "20", "radioButtonD11");
+		AddNonRepeating("2028", "June", "21", "radioButtonD11");
+		Set("comboBoxInfoYear", "2027");
+		Assert.Equal(new object[] { "2027" }, Rows("MyInfoTable3").Cast<DataRow>().Select(r => r[Msg(8)]));
+
+		C<MonthCalendar>("monthCalendar2").SetDate(new DateTime(2030, 12, 31));
+		Assert.Equal(new[] { "2030", "December", "31" }, new[] { "comboBoxNRSPYear", "comboBoxNRSPMonth", "comboBoxNRSPDayNumber" }.Select(n => C<ComboBox>(n).Text));
+		C<CheckBox>("checkBoxInfo2").Checked = true;
+		C<MonthCalendar>("monthCalendar2").SetDate(new DateTime(2028, 6, 21));
+		Assert.Equal(new[] { "2028", "June", "21" }, new[] { "comboBoxInfoYear", "comboBoxInfoMonth_", "comboBoxInfoDayNumber" }.Select(n => C<ComboBox>(n).Text));
+		Assert.Equal(new object[] { "2028" }, Rows("MyInfoTable3").Cast<DataRow>().Select(r => r[Msg(8)]));
+	}
+
+	[Fact]
+	public void SavedProfileIsOpenedWithTheSamePoints()
+	{
+		AddDaily("7", "30", 0, 0, "2");
+		AddYearly("March", "5", "Any", "radioButtonD1");
+		AddNonRepeating("2027", "May", "20", "radioButtonD11");
+		string file = Path.Combine(dir, "saved.pro");
+		Press("Savebutton2", FileDialog(file));
+		Assert.Contains("intervals data begin:", File.ReadAllLines(file));
+
+		f.Close();
+		f = Open();
+		Assert.Equal(0, Mio.getDailySPCount());
+		Press("button1", FileDialog(file));
+		Assert.Empty(messages);
+		Assert.Equal(new[] { 1, 1, 1 }, new[] { Mio.getDailySPCount(), Mio.getYearlySPCount(), Mio.getNonRepeatingSPCount() });
+		Assert.Equal("March", Rows("MyInfoTable2")[0][Msg(9)]);
+		Assert.Equal("2027", Rows("MyInfoTable3")[0][Msg(8)]);
+		Assert.Equal(file, File.ReadAllLines("settings.txt")[3]);
+	}
+
+	[Fact]
+	public void WriteToMeterWithPasswordThenReadBack()
+	{
+		AddDaily("7", "30", 0, 0, "2");
+		AddYearly("March", "5", "Any", "radioButtonD1");
+		AddNonRepeating("2027", "May", "20", "radioButtonD11");
+		Press("buttonSaveToMeter", Password("00000000"), Information());
+		Assert.Equal(new[] { "", Msg(50) }, messages);
+
+		f.Close();
+		f = Open();
+		messages.Clear();
+		Press("buttonLoadfromMeter", Information());
+		Assert.Equal(new[] { Msg(51) }, messages);
+		Assert.Equal(new[] { 1, 1, 1 }, new[] { Rows("MyInfoTable").Count, Rows("MyInfoTable2").Count, Rows("MyInfoTable3").Count });
+		Assert.Equal("T2", Rows("MyInfoTable")[0][Msg(7)]);
+	}
+
+	[Fact]
+	public void WrongPasswordWritesNothing()
+	{
+		AddDaily("7", "30", 0, 0, "2");
+		Press("buttonSaveToMeter", Password("12345678", true));
+		Assert.Equal(new[] { Msg(144) }, messages);
+		Array data = new byte[300];
+		int len = 0;
+		object address = 254;
+		main.axTariffCom1.ReadIntervals(ref data, ref len, ref address);
+		Assert.Equal(0, len);
+	}
+
+	[Fact]
+	public void OkHandsTheProfileToTheMainWindow()
+	{
+		AddDaily("7", "30", 0, 0, "2");
+		Press("buttonOK");
+		Assert.False(f.Visible);
+		Assert.Equal(1, main.mio.getDailySPCount());
+		Assert.Equal(1, main.mio2.getDailySPCount());
+
+		f = Open();
+		Assert.Equal(1, Mio.getDailySPCount());
+		Assert.Equal("T2", Rows("MyInfoTable")[0][Msg(7)]);
+	}
+}
