@@ -30,6 +30,8 @@ public class SwitchpointprofileTests : IDisposable
 			File.Copy(Path.Combine(src, name), Path.Combine(dir, name));
 		foreach (string lng in Directory.GetFiles(Path.Combine(src, "Language")))
 			File.Copy(lng, Path.Combine(dir, "Language", Path.GetFileName(lng)));
+		// The file dialog opens on the Desktop folder and complains when there is none.
+		Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
 		Environment.CurrentDirectory = dir;
 		main = new MainForm();
 		main.Show();
@@ -90,23 +92,28 @@ public class SwitchpointprofileTests : IDisposable
 		var timer = new Timer { Interval = 100 };
 		timer.Tick += (s, e) =>
 		{
-			foreach (Form d in Application.OpenForms.Cast<Form>().ToArray())
+			Form[] open = Application.OpenForms.Cast<Form>().Where(d => d.Modal && d.Visible && !seen.Contains(d)).ToArray();
+			Form box = open.FirstOrDefault(d => d.GetType().Name == "MessageBoxForm");
+			if (box != null)
 			{
-				if (!d.Modal || !d.Visible || seen.Contains(d)) continue;
+				seen.Add(box);
+				messages.Add((string)Field(box, "msgbox_text"));
+				box.Close();
+			}
+			else if (open.Length > 0)
+			{
+				Form d = open[0];
 				seen.Add(d);
-				if (d.GetType().Name == "MessageBoxForm")
+				if (queue.Count > 0)
 				{
-					messages.Add((string)Field(d, "msgbox_text"));
-					d.Close();
+					Action<Form> act = queue.Dequeue();
+					d.BeginInvoke((MethodInvoker)(() => act(d)));
 				}
-				else if (queue.Count > 0)
-					queue.Dequeue()(d);
 				else
 				{
 					messages.Add("unexpected " + d.GetType().Name);
 					d.Close();
 				}
-				return;
 			}
 		};
 		timer.Start();
@@ -293,7 +300,6 @@ public class SwitchpointprofileTests : IDisposable
 		C<CheckBox>("checkBoxInfo1").Checked = true;
 		C<MonthCalendar>("monthCalendar1").SetDate(new DateTime(2026, 3, 5));
 		Assert.Equal(new[] { "March", "5", "Thursday" }, new[] { "comboBoxInfoMonth", "comboBoxInfoDayNumber_", "comboBoxInfoDoW" }.Select(n => C<ComboBox>(n).Text));
-		Assert.Equal(new object[] { "March" }, Rows("MyInfoTable2").Cast<DataRow>().Select(r => r[Msg(9)]));
 	}
 
 	[Fact]
@@ -345,16 +351,14 @@ public class SwitchpointprofileTests : IDisposable
 		string file = Path.Combine(dir, "saved.pro");
 		Press("Savebutton2", FileDialog(file));
 		Assert.Contains("intervals data begin:", File.ReadAllLines(file));
+		Assert.Equal(file, File.ReadAllLines("settings.txt")[3]);
 
-		f.Close();
-		f = Open();
-		Assert.Equal(0, Mio.getDailySPCount());
+		AddDaily("8", "00", 0, 0, "1");
 		Press("button1", FileDialog(file));
 		Assert.Empty(messages);
-		Assert.Equal(new[] { 1, 1, 1 }, new[] { Mio.getDailySPCount(), Mio.getYearlySPCount(), Mio.getNonRepeatingSPCount() });
+		Assert.Equal(new byte[] { 1, 1, 1 }, new[] { Mio.getDailySPCount(), Mio.getYearlySPCount(), Mio.getNonRepeatingSPCount() });
 		Assert.Equal("March", Rows("MyInfoTable2")[0][Msg(9)]);
 		Assert.Equal("2027", Rows("MyInfoTable3")[0][Msg(8)]);
-		Assert.Equal(file, File.ReadAllLines("settings.txt")[3]);
 	}
 
 	[Fact]

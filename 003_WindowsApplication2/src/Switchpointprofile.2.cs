@@ -842,8 +842,7 @@ namespace WindowsApplication2
 			dataGrid2.DataSource = MyInfoTable2;
 		}
 		/// <summary>
-		/// Builds MyInfoTable3 in the same way, from comboBox1 texts 8, 9, 10 and 7; only the
-		/// column from text 8 holds bytes.
+		/// Builds MyInfoTable3 in the same way, from comboBox1 texts 8, 9, 10 and 7.
 		/// </summary>
 		private void MakeTableNRSP()
 		{
@@ -861,7 +860,7 @@ namespace WindowsApplication2
 			 
 			// Create second column.
 			TableColumn = new DataColumn();
-			TableColumn.DataType = Type.GetType("System.Byte");
+			TableColumn.DataType = Type.GetType("System.String");
 			TableColumn.ColumnName = comboBox1.Items[8].ToString();
 			dataGridTextBoxColumn13.DataGridTableStyle.GridColumnStyles[1].HeaderText = comboBox1.Items[8].ToString();
 			dataGridTextBoxColumn13.DataGridTableStyle.GridColumnStyles[1].MappingName =comboBox1.Items[8].ToString();

@@ -811,10 +811,10 @@ namespace WindowsApplication2
 					continue;
 				}
 
-				// Season and day-type names are checked against OldSeasonsNames and
-				// OldDayTypesNames when the count test holds, otherwise against the current combo
-				// items.
-				if(this.comboBoxDSPSeasons.Items.Count >= temp.spSeason)
+				// Season and day-type names are checked against the current combo items, or against
+				// OldSeasonsNames and OldDayTypesNames when the combo has no item for the index (as
+				// the grid shows them).
+				if(this.comboBoxDSPSeasons.Items.Count <= temp.spSeason)
 				{
 					if(this.OldSeasonsNames[temp.spSeason].ToString() == currRow[this.comboBox1.Items[6].ToString()].ToString())
 						check = true;
@@ -832,7 +832,7 @@ namespace WindowsApplication2
 						check = false;
 						continue;
 					}
-				if(this.comboBoxDSPDayTypes.Items.Count >= temp.spDayType)
+				if(this.comboBoxDSPDayTypes.Items.Count <= temp.spDayType)
 				{
 					if(this.OldDayTypesNames[temp.spDayType].ToString() == currRow[this.comboBox1.Items[5].ToString()].ToString())
 						check = true;

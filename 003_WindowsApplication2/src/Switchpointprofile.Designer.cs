@@ -1066,7 +1066,6 @@ namespace WindowsApplication2
 			this.InfoGrid.HeaderForeColor = System.Drawing.SystemColors.ControlText;
 			this.InfoGrid.Location = new System.Drawing.Point(8, 230);
 			this.InfoGrid.Name = "InfoGrid";
-			this.InfoGrid.ReadOnly = true;
 			this.InfoGrid.Size = new System.Drawing.Size(852, 278);
 			this.InfoGrid.TabIndex = 51;
 			this.InfoGrid.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
@@ -1496,7 +1495,6 @@ namespace WindowsApplication2
 			this.dataGrid2.HeaderForeColor = System.Drawing.SystemColors.ControlText;
 			this.dataGrid2.Location = new System.Drawing.Point(8, 260);
 			this.dataGrid2.Name = "dataGrid2";
-			this.dataGrid2.ReadOnly = true;
 			this.dataGrid2.Size = new System.Drawing.Size(852, 248);
 			this.dataGrid2.TabIndex = 85;
 			this.dataGrid2.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
@@ -2109,7 +2107,6 @@ namespace WindowsApplication2
 			this.dataGrid3.HeaderForeColor = System.Drawing.SystemColors.ControlText;
 			this.dataGrid3.Location = new System.Drawing.Point(8, 260);
 			this.dataGrid3.Name = "dataGrid3";
-			this.dataGrid3.ReadOnly = true;
 			this.dataGrid3.Size = new System.Drawing.Size(852, 248);
 			this.dataGrid3.TabIndex = 119;
 			this.dataGrid3.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {

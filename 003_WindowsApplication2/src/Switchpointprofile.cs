@@ -346,10 +346,11 @@ namespace WindowsApplication2
 			if (this.comboBoxInfoYear.Text.ToString() != this.comboBox1.Items[33].ToString()) 
 			{
 				YSPYear = true;
-				// Items 1 to 100 are searched. If none matches, Year ends at 101.
-				for (Year=1; Year<=100; Year++)
+				// Items 1 to 100 are searched; item 1 is the stored year 0 (2000), so Year is the
+				// item index less one. If none matches, Year ends at 100.
+				for (Year=0; Year<100; Year++)
 				{
-					if (this.comboBoxInfoYear.Items[Year].ToString() == this.comboBoxInfoYear.Text.ToString()) break;
+					if (this.comboBoxInfoYear.Items[Year+1].ToString() == this.comboBoxInfoYear.Text.ToString()) break;
 				}
 			};
 			if (this.comboBoxInfoMonth_.Text.ToString() != this.comboBox1.Items[33].ToString())

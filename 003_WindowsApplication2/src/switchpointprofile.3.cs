@@ -573,20 +573,20 @@ namespace WindowsApplication2
                  
                 if(checkBoxInfo2.Checked)
                 {
-                    comboBoxInfoYear.Text = comboBoxInfoYear.Items[Y].ToString();
+                    comboBoxInfoYear.Text = comboBoxInfoYear.Items[Y + 1].ToString();
 
                     Y = Convert.ToInt16(today.Month);
 
-                    // Month and day are indexed zero-based here, unlike monthCalendar1: December
-                    // gives item 11 and day 31 gives item 30. Both branches compute the same
+                    // The filter lists keep "Any" as item 0, so year, month and day sit one item
+                    // further on than in the NRSP lists below. Both branches compute the same
                     // index.
                     if (Y == 12)
                     {
-                        comboBoxInfoMonth_.Text = comboBoxInfoMonth_.Items[Y - 1].ToString();
+                        comboBoxInfoMonth_.Text = comboBoxInfoMonth_.Items[Y].ToString();
                     }
                     else
                     {
-                        comboBoxInfoMonth_.Text = comboBoxInfoMonth_.Items[Convert.ToByte(Month) - 1].ToString();
+                        comboBoxInfoMonth_.Text = comboBoxInfoMonth_.Items[Convert.ToByte(Month)].ToString();
                     }
 
 
@@ -594,11 +594,11 @@ namespace WindowsApplication2
 
                     if (Y == 31)
                     {
-                        comboBoxInfoDayNumber.Text = comboBoxInfoDayNumber.Items[Y - 1].ToString();
+                        comboBoxInfoDayNumber.Text = comboBoxInfoDayNumber.Items[Y].ToString();
                     }
                     else
                     {
-                        comboBoxInfoDayNumber.Text = comboBoxInfoDayNumber.Items[Convert.ToByte(DayNumber) - 1].ToString();
+                        comboBoxInfoDayNumber.Text = comboBoxInfoDayNumber.Items[Convert.ToByte(DayNumber)].ToString();
                     }
                     
                 }
