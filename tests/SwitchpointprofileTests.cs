@@ -15,24 +15,15 @@ using Xunit;
 public class SwitchpointprofileTests : IDisposable
 {
 	const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
-	readonly string oldDir = Environment.CurrentDirectory;
-	readonly string dir = Path.Combine(Path.GetTempPath(), "spp" + Guid.NewGuid().ToString("N"));
+	readonly ProgramDir dir = new ProgramDir();
 	readonly MainForm main;
 	readonly List<string> messages = new List<string>();
 	Switchpointprofile f;
 
 	public SwitchpointprofileTests()
 	{
-		string src = AppDomain.CurrentDomain.BaseDirectory;
-		Directory.CreateDirectory(Path.Combine(dir, "etc"));
-		Directory.CreateDirectory(Path.Combine(dir, "Language"));
-		foreach (string name in new[] { "settings.txt", "default.pro", "tagnames.xxx" })
-			File.Copy(Path.Combine(src, name), Path.Combine(dir, name));
-		foreach (string lng in Directory.GetFiles(Path.Combine(src, "Language")))
-			File.Copy(lng, Path.Combine(dir, "Language", Path.GetFileName(lng)));
 		// The file dialog opens on the Desktop folder and complains when there is none.
 		Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
-		Environment.CurrentDirectory = dir;
 		main = new MainForm();
 		main.Show();
 		f = Open();
@@ -40,10 +31,7 @@ public class SwitchpointprofileTests : IDisposable
 
 	public void Dispose()
 	{
-		foreach (Form x in Application.OpenForms.Cast<Form>().ToArray())
-			x.Dispose();
-		Environment.CurrentDirectory = oldDir;
-		Directory.Delete(dir, true);
+		dir.Dispose();
 	}
 
 	MenuItem Item()
@@ -79,46 +67,19 @@ public class SwitchpointprofileTests : IDisposable
 
 	string ProValue(string label)
 	{
-		string[] lines = File.ReadAllLines(Path.Combine(dir, "default.pro"));
+		string[] lines = File.ReadAllLines("default.pro");
 		return lines[Array.IndexOf(lines, label) + 1];
 	}
 
-	// Presses the button; each modal dialog it opens is answered by the next action, and each
-	// message box is closed and its text kept in messages.
-	void Press(string button, params Action<Form>[] dialogs)
+	// Presses the button; the dialogs it opens are answered by Dialogs (handle first) and the
+	// texts they showed are kept in messages.
+	void Press(string button, Func<Form, bool> handle = null)
 	{
-		var queue = new Queue<Action<Form>>(dialogs);
-		var seen = new HashSet<Form>();
-		var timer = new Timer { Interval = 100 };
-		timer.Tick += (s, e) =>
+		using (var d = new Dialogs(handle))
 		{
-			Form[] open = Application.OpenForms.Cast<Form>().Where(d => d.Modal && d.Visible && !seen.Contains(d)).ToArray();
-			Form box = open.FirstOrDefault(d => d.GetType().Name == "MessageBoxForm");
-			if (box != null)
-			{
-				seen.Add(box);
-				messages.Add((string)Field(box, "msgbox_text"));
-				box.Close();
-			}
-			else if (open.Length > 0)
-			{
-				Form d = open[0];
-				seen.Add(d);
-				if (queue.Count > 0)
-				{
-					Action<Form> act = queue.Dequeue();
-					d.BeginInvoke((MethodInvoker)(() => act(d)));
-				}
-				else
-				{
-					messages.Add("unexpected " + d.GetType().Name);
-					d.Close();
-				}
-			}
-		};
-		timer.Start();
-		try { C<Button>(button).PerformClick(); }
-		finally { timer.Stop(); timer.Dispose(); }
+			C<Button>(button).PerformClick();
+			messages.AddRange(d.Seen);
+		}
 	}
 
 	static Control Find(Form d, Func<Control, bool> which)
@@ -127,33 +88,30 @@ public class SwitchpointprofileTests : IDisposable
 	}
 
 	// The file dialog: the name typed into its "File name:" box, then Save or Open.
-	static Action<Form> FileDialog(string path)
+	static Func<Form, bool> FileDialog(string path)
 	{
 		return d =>
 		{
+			if (d.GetType().Name != "DialogForm") return false;
 			Control label = Find(d, c => c.Text == "File name:");
 			Find(d, c => c.GetType() == typeof(ComboBox) && Math.Abs(c.Top - label.Top) < 10).Text = path;
 			((Button)Find(d, c => c.Text == "Save" || c.Text == "Open")).PerformClick();
+			return true;
 		};
 	}
 
-	Action<Form> Password(string pw, bool thenCancel = false)
+	// PForm gets the password; with thenCancel its refusal is kept and Cancel pressed.
+	Func<Form, bool> Password(string pw, bool thenCancel = false)
 	{
 		return d =>
 		{
-			((TextBox)Field(d, "textBox1")).Text = pw;
-			((Button)Field(d, "button1")).PerformClick();
-			messages.Add(((Label)Field(d, "label2")).Text);
-			if (thenCancel) ((Button)Field(d, "button2")).PerformClick();
-		};
-	}
-
-	Action<Form> Information()
-	{
-		return d =>
-		{
-			messages.Add(((Label)Field(d, "label2")).Text);
-			((Button)Field(d, "button1")).PerformClick();
+			if (!(d is PForm)) return false;
+			Dialogs.Get(d, "textBox1").Text = pw;
+			if (!thenCancel) return false;
+			Dialogs.Click(d, "button1");
+			messages.Add(Dialogs.Get(d, "label2").Text);
+			Dialogs.Click(d, "button2");
+			return true;
 		};
 	}
 
@@ -348,7 +306,7 @@ public class SwitchpointprofileTests : IDisposable
 		AddDaily("7", "30", 0, 0, "2");
 		AddYearly("March", "5", "Any", "radioButtonD1");
 		AddNonRepeating("2027", "May", "20", "radioButtonD11");
-		string file = Path.Combine(dir, "saved.pro");
+		string file = Path.Combine(dir.Dir, "saved.pro");
 		Press("Savebutton2", FileDialog(file));
 		Assert.Contains("intervals data begin:", File.ReadAllLines(file));
 		Assert.Equal(file, File.ReadAllLines("settings.txt")[3]);
@@ -367,13 +325,13 @@ public class SwitchpointprofileTests : IDisposable
 		AddDaily("7", "30", 0, 0, "2");
 		AddYearly("March", "5", "Any", "radioButtonD1");
 		AddNonRepeating("2027", "May", "20", "radioButtonD11");
-		Press("buttonSaveToMeter", Password("00000000"), Information());
+		Press("buttonSaveToMeter", Password("00000000"));
 		Assert.Equal(new[] { "", Msg(50) }, messages);
 
 		f.Close();
 		f = Open();
 		messages.Clear();
-		Press("buttonLoadfromMeter", Information());
+		Press("buttonLoadfromMeter");
 		Assert.Equal(new[] { Msg(51) }, messages);
 		Assert.Equal(new[] { 1, 1, 1 }, new[] { Rows("MyInfoTable").Count, Rows("MyInfoTable2").Count, Rows("MyInfoTable3").Count });
 		Assert.Equal("T2", Rows("MyInfoTable")[0][Msg(7)]);
@@ -398,8 +356,7 @@ public class SwitchpointprofileTests : IDisposable
 		AddDaily("7", "30", 0, 0, "2");
 		Press("buttonOK");
 		Assert.False(f.Visible);
-		Assert.Equal(1, main.mio.getDailySPCount());
-		Assert.Equal(1, main.mio2.getDailySPCount());
+		Assert.Equal("1 1", main.mio.getDailySPCount() + " " + main.mio2.getDailySPCount());
 
 		f = Open();
 		Assert.Equal(1, Mio.getDailySPCount());
