@@ -350,9 +350,17 @@ public class SwitchpointprofileTests : IDisposable
 		Assert.Equal(0, len);
 	}
 
+	// The main window's configuration array is filled by the Configuration form's OK; from then
+	// on the form opens on the main window's profile rather than the file's.
 	[Fact]
 	public void OkHandsTheProfileToTheMainWindow()
 	{
+		f.Close();
+		main.Menu.MenuItems.Cast<MenuItem>().SelectMany(m => m.MenuItems.Cast<MenuItem>()).First(m => m.Text == "Configuration").PerformClick();
+		Form configuration = Application.OpenForms.OfType<ConfigurationForm>().Single();
+		using (new Dialogs())
+			Dialogs.Click(configuration, "buttonOK");
+		f = Open();
 		AddDaily("7", "30", 0, 0, "2");
 		Press("buttonOK");
 		Assert.False(f.Visible);
