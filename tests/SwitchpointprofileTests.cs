@@ -53,16 +53,27 @@ public class SwitchpointprofileTests : IDisposable
 	void Set(string combo, string text) { C<ComboBox>(combo).Text = text; }
 	void Check(string radio) { C<RadioButton>(radio).Checked = true; }
 
-	// Raises a control's event as the user would (Click on a grid row, ...).
-	void Raise(string control, string ev, object args = null)
-	{
-		typeof(Control).GetMethod("On" + ev, Any).Invoke(C<Control>(control), new[] { args ?? EventArgs.Empty });
-	}
-
+	// The row made current and clicked, as the user picks it.
 	void PickRow(string grid, int row)
 	{
 		C<DataGrid>(grid).CurrentRowIndex = row;
-		Raise(grid, "Click");
+		typeof(Control).GetMethod("OnClick", Any).Invoke(C<Control>(grid), new object[] { EventArgs.Empty });
+	}
+
+	MeterControlLibrary.MeterDailySwitchpointControl Clock()
+	{
+		return (MeterControlLibrary.MeterDailySwitchpointControl)C<Control>("meterDailySwitchpointControl1");
+	}
+
+	// Meter -> Configuration, the change, OK: the main window's configuration array and
+	// configuration CMeterIO then hold it.
+	void Configure(Action<Form> change)
+	{
+		main.Menu.MenuItems.Cast<MenuItem>().SelectMany(m => m.MenuItems.Cast<MenuItem>()).First(m => m.Text == "Configuration").PerformClick();
+		Form configuration = Application.OpenForms.OfType<ConfigurationForm>().Single();
+		change(configuration);
+		using (new Dialogs())
+			Dialogs.Click(configuration, "buttonOK");
 	}
 
 	string ProValue(string label)
@@ -161,15 +172,18 @@ public class SwitchpointprofileTests : IDisposable
 		Assert.Equal(Msg(12) + " " + dayType2, C<RadioButton>("radioButtonD22").Text);
 		Assert.True(C<ComboBox>("comboBox4").Visible);
 		Assert.False(C<ComboBox>("comboBox5").Visible);
-		Assert.Equal(main.mio2.getDefaultState(0), f.Controls.Find("meterDailySwitchpointControl1", true).Cast<MeterControlLibrary.MeterDailySwitchpointControl>().Single().DefaultTariff);
 		f.Close();
 		Assert.True(Item().Enabled);
+
+		Configure(c => Dialogs.Get(c, "comboBox4").Text = "2");
+		f = Open();
+		Assert.Equal(1, Clock().DefaultTariff);
 	}
 
 	[Fact]
 	public void DailyPointIsAddedChangedAndRemoved()
 	{
-		var clock = (MeterControlLibrary.MeterDailySwitchpointControl)C<Control>("meterDailySwitchpointControl1");
+		var clock = Clock();
 		AddDaily("7", "30", 0, 0, "2");
 		Assert.Empty(messages);
 		Assert.Equal(1, Mio.getDailySPCount());
@@ -231,7 +245,6 @@ public class SwitchpointprofileTests : IDisposable
 		Assert.Equal("March", Rows("MyInfoTable2")[0][Msg(9)]);
 
 		PickRow("dataGrid2", 0);
-		C<DataGrid>("dataGrid2").CurrentCell = new DataGridCell(0, 1);
 		Assert.Equal("0", C<TextBox>("textBox5").Text);
 		Set("comboBoxYSPMonth", "April");
 		Press("button11");
@@ -337,6 +350,21 @@ public class SwitchpointprofileTests : IDisposable
 		Assert.Equal("T2", Rows("MyInfoTable")[0][Msg(7)]);
 	}
 
+	// Nothing is written without daily points: an empty profile, or yearly points alone.
+	[Fact]
+	public void WriteToMeterRefusesAProfileWithoutDailyPoints()
+	{
+		Press("buttonSaveToMeter", Password("00000000"));
+		AddYearly("March", "5", "Any", "radioButtonD1");
+		Press("buttonSaveToMeter", Password("00000000"));
+		Assert.Equal(new[] { "", Msg(66), "", Msg(60) }, messages);
+		Array data = new byte[300];
+		int len = 0;
+		object address = 254;
+		main.axTariffCom1.ReadIntervals(ref data, ref len, ref address);
+		Assert.Equal(0, len);
+	}
+
 	[Fact]
 	public void WrongPasswordWritesNothing()
 	{
@@ -356,10 +384,7 @@ public class SwitchpointprofileTests : IDisposable
 	public void OkHandsTheProfileToTheMainWindow()
 	{
 		f.Close();
-		main.Menu.MenuItems.Cast<MenuItem>().SelectMany(m => m.MenuItems.Cast<MenuItem>()).First(m => m.Text == "Configuration").PerformClick();
-		Form configuration = Application.OpenForms.OfType<ConfigurationForm>().Single();
-		using (new Dialogs())
-			Dialogs.Click(configuration, "buttonOK");
+		Configure(c => { });
 		f = Open();
 		AddDaily("7", "30", 0, 0, "2");
 		Press("buttonOK");
