@@ -347,7 +347,7 @@ namespace WindowsApplication2
 		private void menuItemSwitchpointprofile_Click(object sender, System.EventArgs e)
 		{
 			Switchpointprofile f=new Switchpointprofile();
-			f.SetToolbar(ref toolBar1, ref menuItem7, ref menuItem11);
+			f.SetToolbar(ref toolBar1, ref menuItem13, ref menuItemSwitchpointprofile);
 			f.SetOldSeasonsNames(ref OldSeasonsNames);
 			f.SetOldDayTypesNames(ref OldDayTypesNames);
 			f.SetNewButtonClick(ref NewButtonClick);
