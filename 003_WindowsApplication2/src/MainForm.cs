@@ -33,6 +33,8 @@ namespace WindowsApplication2
 		private System.Windows.Forms.StatusBar statusBar1;
 		private System.Windows.Forms.StatusBarPanel statusBarPanel1;
 		public AxTariffComDevice.AxTariffCom axTariffCom1;
+		private System.Windows.Forms.MenuItem menuItemSwitchpointprofile;
+		private System.Windows.Forms.ToolBarButton toolBarButtonSwitchpointprofile;
 		/// <summary>
 		/// Required designer variable.
 		/// </summary>
@@ -98,6 +100,8 @@ namespace WindowsApplication2
 			this.statusBar1 = new System.Windows.Forms.StatusBar();
 			this.statusBarPanel1 = new System.Windows.Forms.StatusBarPanel();
 			this.axTariffCom1 = new AxTariffComDevice.AxTariffCom();
+			this.menuItemSwitchpointprofile = new System.Windows.Forms.MenuItem();
+			this.toolBarButtonSwitchpointprofile = new System.Windows.Forms.ToolBarButton();
 			((System.ComponentModel.ISupportInitialize)(this.statusBarPanel1)).BeginInit();
 			this.SuspendLayout();
 			// 
@@ -252,6 +256,17 @@ namespace WindowsApplication2
 			this.axTariffCom1.TabIndex = 2;
 			this.axTariffCom1.Visible = false;
 			// 
+			// menuItemSwitchpointprofile
+			// 
+			this.menuItemSwitchpointprofile.Text = "Switchpoint profile";
+			this.menuItemSwitchpointprofile.Click += new System.EventHandler(this.menuItemSwitchpointprofile_Click);
+			this.menuItem4.MenuItems.Add(this.menuItemSwitchpointprofile);
+			// 
+			// toolBarButtonSwitchpointprofile
+			// 
+			this.toolBarButtonSwitchpointprofile.Text = "Switchpoint profile";
+			this.toolBar1.Buttons.Add(this.toolBarButtonSwitchpointprofile);
+			// 
 			// MainForm
 			// 
 			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
@@ -328,6 +343,22 @@ namespace WindowsApplication2
 			f.Show();
 		}
 
+		// Meter -> Switchpoint profile: the form disables the item while it is open.
+		private void menuItemSwitchpointprofile_Click(object sender, System.EventArgs e)
+		{
+			Switchpointprofile f=new Switchpointprofile();
+			f.SetToolbar(ref toolBar1, ref menuItem13, ref menuItemSwitchpointprofile);
+			f.SetOldSeasonsNames(ref OldSeasonsNames);
+			f.SetOldDayTypesNames(ref OldDayTypesNames);
+			f.SetNewButtonClick(ref NewButtonClick);
+			f.SetTariffCommDevice(ref axTariffCom1);
+			f.SetConfigurationArray(ref ConfigurationArray);
+			f.SetMainMio(ref mio);
+			f.SetMainMio2(ref mio2);
+			f.SetMainMenuItem(ref menuItemSwitchpointprofile);
+			f.Show();
+		}
+
 		// Port -> COM1 ... COM4: settings.txt, the device and the status bar follow.
 		private void PortMenuItem_Click(object sender, System.EventArgs e)
 		{
@@ -345,6 +376,7 @@ namespace WindowsApplication2
 			if(e.Button==toolBarButton2 && menuItem6.Enabled) menuItem6_Click(sender,e);
 			if(e.Button==toolBarButton3 && menuItem7.Enabled) menuItem7_Click(sender,e);
 			if(e.Button==toolBarButton4 && menuItem13.Enabled) menuItem13_Click(sender,e);
+			if(e.Button==toolBarButtonSwitchpointprofile && menuItemSwitchpointprofile.Enabled) menuItemSwitchpointprofile_Click(sender,e);
 		}
 	}
 }
