@@ -33,8 +33,8 @@ namespace WindowsApplication2
 		private System.Windows.Forms.StatusBar statusBar1;
 		private System.Windows.Forms.StatusBarPanel statusBarPanel1;
 		public AxTariffComDevice.AxTariffCom axTariffCom1;
-		private System.Windows.Forms.MenuItem menuItemSwitchpointprofile;
-		private System.Windows.Forms.ToolBarButton toolBarButtonSwitchpointprofile;
+		private System.Windows.Forms.MenuItem menuItem14;
+		private System.Windows.Forms.ToolBarButton toolBarButton5;
 		/// <summary>
 		/// Required designer variable.
 		/// </summary>
@@ -100,8 +100,8 @@ namespace WindowsApplication2
 			this.statusBar1 = new System.Windows.Forms.StatusBar();
 			this.statusBarPanel1 = new System.Windows.Forms.StatusBarPanel();
 			this.axTariffCom1 = new AxTariffComDevice.AxTariffCom();
-			this.menuItemSwitchpointprofile = new System.Windows.Forms.MenuItem();
-			this.toolBarButtonSwitchpointprofile = new System.Windows.Forms.ToolBarButton();
+			this.menuItem14 = new System.Windows.Forms.MenuItem();
+			this.toolBarButton5 = new System.Windows.Forms.ToolBarButton();
 			((System.ComponentModel.ISupportInitialize)(this.statusBarPanel1)).BeginInit();
 			this.SuspendLayout();
 			// 
@@ -256,16 +256,16 @@ namespace WindowsApplication2
 			this.axTariffCom1.TabIndex = 2;
 			this.axTariffCom1.Visible = false;
 			// 
-			// menuItemSwitchpointprofile
+			// menuItem14
 			// 
-			this.menuItemSwitchpointprofile.Text = "Switchpoint profile";
-			this.menuItemSwitchpointprofile.Click += new System.EventHandler(this.menuItemSwitchpointprofile_Click);
-			this.menuItem4.MenuItems.Add(this.menuItemSwitchpointprofile);
+			this.menuItem14.Text = "Switchpoint profile";
+			this.menuItem14.Click += new System.EventHandler(this.menuItem14_Click);
+			this.menuItem4.MenuItems.Add(this.menuItem14);
 			// 
-			// toolBarButtonSwitchpointprofile
+			// toolBarButton5
 			// 
-			this.toolBarButtonSwitchpointprofile.Text = "Switchpoint profile";
-			this.toolBar1.Buttons.Add(this.toolBarButtonSwitchpointprofile);
+			this.toolBarButton5.Text = "Switchpoint profile";
+			this.toolBar1.Buttons.Add(this.toolBarButton5);
 			// 
 			// MainForm
 			// 
@@ -344,10 +344,10 @@ namespace WindowsApplication2
 		}
 
 		// Meter -> Switchpoint profile: the form disables the item while it is open.
-		private void menuItemSwitchpointprofile_Click(object sender, System.EventArgs e)
+		private void menuItem14_Click(object sender, System.EventArgs e)
 		{
 			Switchpointprofile f=new Switchpointprofile();
-			f.SetToolbar(ref toolBar1, ref menuItem13, ref menuItemSwitchpointprofile);
+			f.SetToolbar(ref toolBar1, ref menuItem13, ref menuItem14);
 			f.SetOldSeasonsNames(ref OldSeasonsNames);
 			f.SetOldDayTypesNames(ref OldDayTypesNames);
 			f.SetNewButtonClick(ref NewButtonClick);
@@ -355,7 +355,7 @@ namespace WindowsApplication2
 			f.SetConfigurationArray(ref ConfigurationArray);
 			f.SetMainMio(ref mio);
 			f.SetMainMio2(ref mio2);
-			f.SetMainMenuItem(ref menuItemSwitchpointprofile);
+			f.SetMainMenuItem(ref menuItem14);
 			f.Show();
 		}
 
@@ -376,7 +376,7 @@ namespace WindowsApplication2
 			if(e.Button==toolBarButton2 && menuItem6.Enabled) menuItem6_Click(sender,e);
 			if(e.Button==toolBarButton3 && menuItem7.Enabled) menuItem7_Click(sender,e);
 			if(e.Button==toolBarButton4 && menuItem13.Enabled) menuItem13_Click(sender,e);
-			if(e.Button==toolBarButtonSwitchpointprofile && menuItemSwitchpointprofile.Enabled) menuItemSwitchpointprofile_Click(sender,e);
+			if(e.Button==toolBarButton5 && menuItem14.Enabled) menuItem14_Click(sender,e);
 		}
 	}
 }
