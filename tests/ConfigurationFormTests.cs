@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using MeterIO;
 using WindowsApplication2;
 using Xunit;
 
@@ -21,8 +22,7 @@ public class ConfigurationFormTests : IDisposable
 		main.Dispose();
 	}
 
-	static T Get<T>(object o, string name) =>
-		(T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+	static T Get<T>(object o, string name) => Fields.Get<T>(o, name);
 	ComboBox Cb(string name) => Get<ComboBox>(form, name);
 	Control C(string name) => Get<Control>(form, name);
 	void Click(string button) => Get<Button>(form, button).PerformClick();
@@ -43,17 +43,6 @@ public class ConfigurationFormTests : IDisposable
 			return d.Seen;
 		}
 	}
-
-	// Answers a file dialog: types path as the file name and presses Save / Open.
-	static Func<Form, bool> FileDialog(string path) => f =>
-	{
-		Button ok = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Save" || b.Text == "Open");
-		ComboBox name = f.Controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
-		if (ok == null || name == null) return false;
-		name.Text = path;
-		ok.PerformClick();
-		return true;
-	};
 
 	[Fact]
 	public void Open_ShowsDefaultPro_WithOnlyTheUsedRows()
@@ -99,14 +88,15 @@ public class ConfigurationFormTests : IDisposable
 		Assert.Empty(Answered(() => Click("buttonOK")));
 		Assert.False(form.Visible);
 
-		string[] ca = main.ConfigurationArray;
+		string[] ca = Get<string[]>(main, "ConfigurationArray");
 		Func<string, string> value = label => ca[Array.IndexOf(ca, label) + 1];
 		Assert.Equal(new[] { "Weekend", "Workday", "2", "ON", "ON", "05", "04" },
 			new[] { "Default Monday1 state:", "Default Monday2 state:", "Default Tariff state:", "Default Relay1 state:", "Default Winter/Summer state:", "dstEnterHour:", "dstExitHour:" }.Select(value));
-		Assert.Equal(new byte[] { 1, 0, 0, 1 }, new[] { main.mio2.getDateType(0, 0), main.mio2.getDateType(0, 1), main.mio2.getDateType(2, 0), main.mio2.getDateType(6, 1) });
-		Assert.Equal(new byte[] { 1, 1, 0 }, new byte[] { 0, 1, 2 }.Select(p => main.mio2.getDefaultState(p)));
-		Assert.Equal(5, main.mio2.GetDayLingtSavingTimeEnterHour());
-		Assert.Equal(4, main.mio2.GetDayLingtSavingTimeExitHour());
+		CMeterIO mio2 = Get<CMeterIO>(main, "mio2");
+		Assert.Equal(new byte[] { 1, 0, 0, 1 }, new[] { mio2.getDateType(0, 0), mio2.getDateType(0, 1), mio2.getDateType(2, 0), mio2.getDateType(6, 1) });
+		Assert.Equal(new byte[] { 1, 1, 0 }, new byte[] { 0, 1, 2 }.Select(p => mio2.getDefaultState(p)));
+		Assert.Equal(5, mio2.GetDayLingtSavingTimeEnterHour());
+		Assert.Equal(4, mio2.GetDayLingtSavingTimeExitHour());
 
 		// Opened again, the form shows what it handed over.
 		Open();
@@ -133,7 +123,7 @@ public class ConfigurationFormTests : IDisposable
 			Assert.True(form.Visible);
 			form.Close();
 		}
-		Assert.Null(main.ConfigurationArray[0]);
+		Assert.Null(Get<string[]>(main, "ConfigurationArray")[0]);
 	}
 
 	[Fact]
@@ -143,7 +133,7 @@ public class ConfigurationFormTests : IDisposable
 		C("textBox1").Text = "High";
 		Cb("comboBoxWed2").Text = "Weekend";
 		string path = Path.Combine(env.Dir, "saved.pro");
-		Answered(() => Click("button1"), FileDialog(path));
+		Answered(() => Click("button1"), Dialogs.FileDialog(path));
 
 		string[] lines = File.ReadAllLines(path);
 		int begin = Array.IndexOf(lines, "intervals data begin:");
@@ -156,7 +146,7 @@ public class ConfigurationFormTests : IDisposable
 
 		C("textBox1").Text = "Other";
 		Cb("comboBoxWed2").Text = "Workday";
-		Answered(() => Click("button2"), FileDialog(path));
+		Answered(() => Click("button2"), Dialogs.FileDialog(path));
 		Assert.Equal("High", C("textBox1").Text);
 		Assert.Equal("Weekend", Cb("comboBoxWed2").Text);
 	}

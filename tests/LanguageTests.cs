@@ -66,7 +66,7 @@ public class LanguageTests
 	[Fact]
 	public void SavedTextsLoadIntoAnotherForm()
 	{
-		using (new TempWorkDir())
+		using (new ProgramDir())
 		{
 			WriteResources();
 			var saved = MakeForm("en ");
@@ -85,7 +85,7 @@ public class LanguageTests
 	[Fact]
 	public void StringResourcesComeFromTheResourcesFile()
 	{
-		using (new TempWorkDir())
+		using (new ProgramDir())
 		{
 			WriteResources();
 			var lang = new CLanguage(Languages.English);

@@ -199,7 +199,7 @@ public class MeterIOTests
 	[Fact]
 	public void IntervalsFileRoundTrip()
 	{
-		using (new TempWorkDir())
+		using (new ProgramDir())
 		{
 			var io = Filled();
 			Assert.True(io.SaveIntervalsDataToFile());

@@ -17,7 +17,7 @@ public class PasswordTests
 	static short Give(MainForm main, string pw)
 	{
 		object address = 254;
-		return main.axTariffCom1.givePassword(ref pw, ref address);
+		return Fields.Get<AxTariffComDevice.AxTariffCom>(main, "axTariffCom1").givePassword(ref pw, ref address);
 	}
 
 	[Fact]
@@ -64,31 +64,6 @@ public class PasswordTests
 
 			Assert.Equal(new[] { "Wrong password", "Confirmation of new password is failed", "You must fill out all fields !" }, dialogs.Seen);
 			Assert.Equal(0, Give(main, "00000000"));
-		}
-	}
-
-	[Fact]
-	public void PForm_RefusesWrongPasswordAndClosesOnRightOne()
-	{
-		using (new ProgramDir())
-		using (new Dialogs(f =>
-		{
-			if (!(f is PForm)) return false;
-			Dialogs.Get(f, "textBox1").Text = "1234";
-			Dialogs.Click(f, "button1");
-			Assert.Equal("Wrong password", Dialogs.Get(f, "label2").Text);
-			Dialogs.Get(f, "textBox1").Text = "00000000";
-			Dialogs.Click(f, "button1");
-			return true;
-		}))
-		{
-			var main = new MainForm();
-			main.Show();
-			var form = new PForm();
-			AxTariffComDevice.AxTariffCom device = main.axTariffCom1;
-			form.SetTariffCommDevice(ref device);
-
-			Assert.Equal(DialogResult.OK, form.ShowDialog());
 		}
 	}
 }

@@ -54,6 +54,15 @@ public sealed class ProgramDir : IDisposable
 	}
 }
 
+// A field of the program's, public or not.
+public static class Fields
+{
+	public static T Get<T>(object o, string name)
+	{
+		return (T)o.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+	}
+}
+
 // Answers each modal dialog as it opens, from a timer on the test's thread: the handler given
 // may deal with a form itself (returning true); otherwise a message box is closed and another
 // dialog (InformationForm, PForm) has its label2 recorded and its button1 (OK) pressed.
@@ -125,6 +134,22 @@ public sealed class Dialogs : IDisposable
 	public static void Click(Control f, string name)
 	{
 		((Button)Get(f, name)).PerformClick();
+	}
+
+	// Answers a file dialog: the path typed into its "File name:" box, then Save or Open.
+	public static Func<Form, bool> FileDialog(string path)
+	{
+		// The file dialog opens on the Desktop folder and complains when there is none.
+		Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
+		return d =>
+		{
+			if (d.GetType().Name != "DialogForm") return false;
+			Func<Func<Control, bool>, Control> find = which => d.Controls.Cast<Control>().First(which);
+			Control label = find(c => c.Text == "File name:");
+			find(c => c.GetType() == typeof(ComboBox) && Math.Abs(c.Top - label.Top) < 10).Text = path;
+			((Button)find(c => c.Text == "Save" || c.Text == "Open")).PerformClick();
+			return true;
+		};
 	}
 
 	public void Dispose()

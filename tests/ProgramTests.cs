@@ -48,7 +48,7 @@ public class ProgramTests
 
 			Assert.Equal("COM2", File.ReadAllLines("settings.txt")[5]);
 			Assert.Equal("COM2", main.Controls.OfType<StatusBar>().Single().Panels[0].Text);
-			Assert.Equal("COM2", main.axTariffCom1.CommPort);
+			Assert.Equal("COM2", Fields.Get<AxTariffComDevice.AxTariffCom>(main, "axTariffCom1").CommPort);
 			Assert.Equal("ENGLISH", File.ReadAllLines("settings.txt")[1]);
 		}
 	}

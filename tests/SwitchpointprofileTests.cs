@@ -22,8 +22,6 @@ public class SwitchpointprofileTests : IDisposable
 
 	public SwitchpointprofileTests()
 	{
-		// The file dialog opens on the Desktop folder and complains when there is none.
-		Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
 		main = new MainForm();
 		main.Show();
 		f = Open();
@@ -45,10 +43,9 @@ public class SwitchpointprofileTests : IDisposable
 		return Application.OpenForms.OfType<Switchpointprofile>().Last();
 	}
 
-	static object Field(object o, string name) { return o.GetType().GetField(name, Any).GetValue(o); }
 	T C<T>(string name) where T : Control { return (T)f.Controls.Find(name, true)[0]; }
-	CMeterIO Mio { get { return (CMeterIO)Field(f, "mio"); } }
-	DataRowCollection Rows(string table) { return ((DataTable)Field(f, table)).Rows; }
+	CMeterIO Mio { get { return Fields.Get<CMeterIO>(f, "mio"); } }
+	DataRowCollection Rows(string table) { return Fields.Get<DataTable>(f, table).Rows; }
 	void Page(int i) { C<TabControl>("tabControl1").SelectedIndex = i; }
 	void Set(string combo, string text) { C<ComboBox>(combo).Text = text; }
 	void Check(string radio) { C<RadioButton>(radio).Checked = true; }
@@ -91,24 +88,6 @@ public class SwitchpointprofileTests : IDisposable
 			C<Button>(button).PerformClick();
 			messages.AddRange(d.Seen);
 		}
-	}
-
-	static Control Find(Form d, Func<Control, bool> which)
-	{
-		return d.Controls.Cast<Control>().First(which);
-	}
-
-	// The file dialog: the name typed into its "File name:" box, then Save or Open.
-	static Func<Form, bool> FileDialog(string path)
-	{
-		return d =>
-		{
-			if (d.GetType().Name != "DialogForm") return false;
-			Control label = Find(d, c => c.Text == "File name:");
-			Find(d, c => c.GetType() == typeof(ComboBox) && Math.Abs(c.Top - label.Top) < 10).Text = path;
-			((Button)Find(d, c => c.Text == "Save" || c.Text == "Open")).PerformClick();
-			return true;
-		};
 	}
 
 	// PForm gets the password; with thenCancel its refusal is kept and Cancel pressed.
@@ -175,8 +154,11 @@ public class SwitchpointprofileTests : IDisposable
 		f.Close();
 		Assert.True(Item().Enabled);
 
+		// The toolbar button opens it too.
 		Configure(c => Dialogs.Get(c, "comboBox4").Text = "2");
-		f = Open();
+		ToolBar bar = main.Controls.OfType<ToolBar>().Single();
+		typeof(ToolBar).GetMethod("OnButtonClick", Any).Invoke(bar, new object[] { new ToolBarButtonClickEventArgs(bar.Buttons[4]) });
+		f = Application.OpenForms.OfType<Switchpointprofile>().Single();
 		Assert.Equal(1, Clock().DefaultTariff);
 	}
 
@@ -320,12 +302,12 @@ public class SwitchpointprofileTests : IDisposable
 		AddYearly("March", "5", "Any", "radioButtonD1");
 		AddNonRepeating("2027", "May", "20", "radioButtonD11");
 		string file = Path.Combine(dir.Dir, "saved.pro");
-		Press("Savebutton2", FileDialog(file));
+		Press("Savebutton2", Dialogs.FileDialog(file));
 		Assert.Contains("intervals data begin:", File.ReadAllLines(file));
 		Assert.Equal(file, File.ReadAllLines("settings.txt")[3]);
 
 		AddDaily("8", "00", 0, 0, "1");
-		Press("button1", FileDialog(file));
+		Press("button1", Dialogs.FileDialog(file));
 		Assert.Empty(messages);
 		Assert.Equal(new byte[] { 1, 1, 1 }, new[] { Mio.getDailySPCount(), Mio.getYearlySPCount(), Mio.getNonRepeatingSPCount() });
 		Assert.Equal("March", Rows("MyInfoTable2")[0][Msg(9)]);
@@ -361,7 +343,7 @@ public class SwitchpointprofileTests : IDisposable
 		Array data = new byte[300];
 		int len = 0;
 		object address = 254;
-		main.axTariffCom1.ReadIntervals(ref data, ref len, ref address);
+		Fields.Get<AxTariffComDevice.AxTariffCom>(main, "axTariffCom1").ReadIntervals(ref data, ref len, ref address);
 		Assert.Equal(0, len);
 	}
 
@@ -374,7 +356,7 @@ public class SwitchpointprofileTests : IDisposable
 		Array data = new byte[300];
 		int len = 0;
 		object address = 254;
-		main.axTariffCom1.ReadIntervals(ref data, ref len, ref address);
+		Fields.Get<AxTariffComDevice.AxTariffCom>(main, "axTariffCom1").ReadIntervals(ref data, ref len, ref address);
 		Assert.Equal(0, len);
 	}
 
@@ -389,7 +371,7 @@ public class SwitchpointprofileTests : IDisposable
 		AddDaily("7", "30", 0, 0, "2");
 		Press("buttonOK");
 		Assert.False(f.Visible);
-		Assert.Equal("1 1", main.mio.getDailySPCount() + " " + main.mio2.getDailySPCount());
+		Assert.Equal("1 1", Fields.Get<CMeterIO>(main, "mio").getDailySPCount() + " " + Fields.Get<CMeterIO>(main, "mio2").getDailySPCount());
 
 		f = Open();
 		Assert.Equal(1, Mio.getDailySPCount());

@@ -365,8 +365,8 @@ namespace WindowsApplication2
 					// A reading is ddMMyyHH:mm:ss; anything else is the meter's error code.
 					if(s==null || s.Length!=14)
 					{
-						Answer=-2;
-						if(s!=null) int.TryParse(s,out Answer);
+						int code;
+						Answer=(s!=null && int.TryParse(s,out code) && code<0) ? code : -2;
 					}
 					DateStr[0]=Answer==0 ? s : "error";
 					ShowResult(Answer==0,Answer==0 ? comboBox1.Items[58].ToString() : ErrorText(Answer,52),comboBox1.Items[Answer==0 ? 71 : 75].ToString());

@@ -25,28 +25,28 @@ namespace WindowsApplication2
 		private System.Windows.Forms.MenuItem menuItem11;
 		private System.Windows.Forms.MenuItem menuItem12;
 		private System.Windows.Forms.MenuItem menuItem13;
+		private System.Windows.Forms.MenuItem menuItem14;
 		private System.Windows.Forms.ToolBar toolBar1;
 		private System.Windows.Forms.ToolBarButton toolBarButton1;
 		private System.Windows.Forms.ToolBarButton toolBarButton2;
 		private System.Windows.Forms.ToolBarButton toolBarButton3;
 		private System.Windows.Forms.ToolBarButton toolBarButton4;
+		private System.Windows.Forms.ToolBarButton toolBarButton5;
 		private System.Windows.Forms.StatusBar statusBar1;
 		private System.Windows.Forms.StatusBarPanel statusBarPanel1;
-		public AxTariffComDevice.AxTariffCom axTariffCom1;
-		private System.Windows.Forms.MenuItem menuItem14;
-		private System.Windows.Forms.ToolBarButton toolBarButton5;
+		private AxTariffComDevice.AxTariffCom axTariffCom1;
 		/// <summary>
 		/// Required designer variable.
 		/// </summary>
 		private System.ComponentModel.Container components = null;
 		//----------------------------------------------------------------------
 		// What the other forms take by reference.
-		public CMeterIO mio=new CMeterIO();//профиль точек переключения
-		public CMeterIO mio2=new CMeterIO();//конфигурация
-		public string[] ConfigurationArray=new string[600];
-		public byte[] NewButtonClick=new byte[2];
-		public string[] OldSeasonsNames=new string[5]{"","","","",""};
-		public string[] OldDayTypesNames=new string[5]{"","","","",""};
+		private CMeterIO mio=new CMeterIO();//профиль точек переключения
+		private CMeterIO mio2=new CMeterIO();//конфигурация
+		private string[] ConfigurationArray=new string[600];
+		private byte[] NewButtonClick=new byte[2];
+		private string[] OldSeasonsNames=new string[5]{"","","","",""};
+		private string[] OldDayTypesNames=new string[5]{"","","","",""};
 
 		public MainForm()
 		{
@@ -92,16 +92,16 @@ namespace WindowsApplication2
 			this.menuItem11 = new System.Windows.Forms.MenuItem();
 			this.menuItem12 = new System.Windows.Forms.MenuItem();
 			this.menuItem13 = new System.Windows.Forms.MenuItem();
+			this.menuItem14 = new System.Windows.Forms.MenuItem();
 			this.toolBar1 = new System.Windows.Forms.ToolBar();
 			this.toolBarButton1 = new System.Windows.Forms.ToolBarButton();
 			this.toolBarButton2 = new System.Windows.Forms.ToolBarButton();
 			this.toolBarButton3 = new System.Windows.Forms.ToolBarButton();
 			this.toolBarButton4 = new System.Windows.Forms.ToolBarButton();
+			this.toolBarButton5 = new System.Windows.Forms.ToolBarButton();
 			this.statusBar1 = new System.Windows.Forms.StatusBar();
 			this.statusBarPanel1 = new System.Windows.Forms.StatusBarPanel();
 			this.axTariffCom1 = new AxTariffComDevice.AxTariffCom();
-			this.menuItem14 = new System.Windows.Forms.MenuItem();
-			this.toolBarButton5 = new System.Windows.Forms.ToolBarButton();
 			((System.ComponentModel.ISupportInitialize)(this.statusBarPanel1)).BeginInit();
 			this.SuspendLayout();
 			// 
@@ -139,7 +139,8 @@ namespace WindowsApplication2
 																					  this.menuItem5,
 																					  this.menuItem6,
 																					  this.menuItem7,
-																					  this.menuItem13});
+																					  this.menuItem13,
+																					  this.menuItem14});
 			this.menuItem4.Text = "Meter";
 			// 
 			// menuItem5
@@ -165,6 +166,12 @@ namespace WindowsApplication2
 			this.menuItem13.Index = 3;
 			this.menuItem13.Text = "Configuration";
 			this.menuItem13.Click += new System.EventHandler(this.menuItem13_Click);
+			// 
+			// menuItem14
+			// 
+			this.menuItem14.Index = 4;
+			this.menuItem14.Text = "Switchpoint profile";
+			this.menuItem14.Click += new System.EventHandler(this.menuItem14_Click);
 			// 
 			// menuItem8
 			// 
@@ -207,7 +214,8 @@ namespace WindowsApplication2
 																						this.toolBarButton1,
 																						this.toolBarButton2,
 																						this.toolBarButton3,
-																						this.toolBarButton4});
+																						this.toolBarButton4,
+																						this.toolBarButton5});
 			this.toolBar1.DropDownArrows = true;
 			this.toolBar1.Location = new System.Drawing.Point(0, 0);
 			this.toolBar1.Name = "toolBar1";
@@ -233,6 +241,10 @@ namespace WindowsApplication2
 			// 
 			this.toolBarButton4.Text = "Configuration";
 			// 
+			// toolBarButton5
+			// 
+			this.toolBarButton5.Text = "Switchpoint profile";
+			// 
 			// statusBar1
 			// 
 			this.statusBar1.Location = new System.Drawing.Point(0, 378);
@@ -255,17 +267,6 @@ namespace WindowsApplication2
 			this.axTariffCom1.Size = new System.Drawing.Size(32, 32);
 			this.axTariffCom1.TabIndex = 2;
 			this.axTariffCom1.Visible = false;
-			// 
-			// menuItem14
-			// 
-			this.menuItem14.Text = "Switchpoint profile";
-			this.menuItem14.Click += new System.EventHandler(this.menuItem14_Click);
-			this.menuItem4.MenuItems.Add(this.menuItem14);
-			// 
-			// toolBarButton5
-			// 
-			this.toolBarButton5.Text = "Switchpoint profile";
-			this.toolBar1.Buttons.Add(this.toolBarButton5);
 			// 
 			// MainForm
 			// 

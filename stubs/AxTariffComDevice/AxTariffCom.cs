@@ -16,7 +16,7 @@ namespace AxTariffComDevice
 	public class AxTariffCom : System.Windows.Forms.Control
 	{
 		private string commPort = "";
-		private int meterID = 1;
+		private readonly int meterID = 1;
 		private TimeSpan clockOffset = TimeSpan.Zero;
 		private byte[] intervals = new byte[0];
 		private string password = "00000000";
@@ -31,7 +31,6 @@ namespace AxTariffComDevice
 		public int MeterID
 		{
 			get { return meterID; }
-			set { meterID = value; }
 		}
 
 		private bool PortOpen()
