@@ -92,11 +92,11 @@ public class ConfigurationFormTests : IDisposable
 		Func<string, string> value = label => ca[Array.IndexOf(ca, label) + 1];
 		Assert.Equal(new[] { "Weekend", "Workday", "2", "ON", "ON", "05", "04" },
 			new[] { "Default Monday1 state:", "Default Monday2 state:", "Default Tariff state:", "Default Relay1 state:", "Default Winter/Summer state:", "dstEnterHour:", "dstExitHour:" }.Select(value));
-		CMeterIO mio2 = Get<CMeterIO>(main, "mio2");
-		Assert.Equal(new byte[] { 1, 0, 0, 1 }, new[] { mio2.getDateType(0, 0), mio2.getDateType(0, 1), mio2.getDateType(2, 0), mio2.getDateType(6, 1) });
-		Assert.Equal(new byte[] { 1, 1, 0 }, new byte[] { 0, 1, 2 }.Select(p => mio2.getDefaultState(p)));
-		Assert.Equal(5, mio2.GetDayLingtSavingTimeEnterHour());
-		Assert.Equal(4, mio2.GetDayLingtSavingTimeExitHour());
+		CMeterIO mio = Get<CMeterIO>(main, "mio");
+		Assert.Equal(new byte[] { 1, 0, 0, 1 }, new[] { mio.getDateType(0, 0), mio.getDateType(0, 1), mio.getDateType(2, 0), mio.getDateType(6, 1) });
+		Assert.Equal(new byte[] { 1, 1, 0 }, new byte[] { 0, 1, 2 }.Select(p => mio.getDefaultState(p)));
+		Assert.Equal(5, mio.GetDayLingtSavingTimeEnterHour());
+		Assert.Equal(4, mio.GetDayLingtSavingTimeExitHour());
 
 		// Opened again, the form shows what it handed over.
 		Open();
@@ -166,6 +166,47 @@ public class ConfigurationFormTests : IDisposable
 		C("textBox7").Text = "Holiday";
 		Assert.Equal(new object[] { "Workday", "Holiday" }, Cb("comboBoxMon1").Items.Cast<object>());
 		Assert.Equal(new object[] { "Workday", "Holiday" }, Cb("comboBoxSan4").Items.Cast<object>());
+	}
+
+	// Types the text into a name box one key at a time.
+	void Type(string box, string text)
+	{
+		for (int n = 1; n <= text.Length; n++)
+			C(box).Text = text.Substring(0, n);
+	}
+
+	string[] Listed(string box) => Cb(box).Items.Cast<object>().Select(o => o.ToString()).ToArray();
+
+	[Fact]
+	public void New_DayTypeNamesTypedInOrder_AreListedInEveryWeekdayBox()
+	{
+		Get<MenuItem>(main, "menuItem2").PerformClick();
+		Open();
+		Cb("comboBoxDayNumber").Text = "2";
+		Type("textBox8", "Workday");
+		Type("textBox7", "Weekend");
+		Assert.Equal(new[] { "Workday", "Weekend" }, Listed("comboBoxMon1"));
+		Assert.Equal(new[] { "Workday", "Weekend" }, Listed("comboBoxSan4"));
+	}
+
+	[Fact]
+	public void New_ThenOpen_ShowsTheFile_AndA4DayTypeFileListsItsFourNames()
+	{
+		Get<MenuItem>(main, "menuItem2").PerformClick();
+		Open();
+		Answered(() => Click("button2"), Dialogs.FileDialog(Path.Combine(env.Dir, "default.pro")));
+		Assert.Equal(new[] { "Workday", "Weekend" }, Listed("comboBoxMon1"));
+		Assert.Equal(new[] { "Workday", "Weekend" }, new[] { "comboBoxMon1", "comboBoxSat2" }.Select(n => Cb(n).Text));
+
+		string[] lines = File.ReadAllLines("default.pro");
+		Action<string, string> set = (label, value) => lines[Array.IndexOf(lines, label) + 1] = value;
+		set("DayType number:", "4");
+		set("DayType3 name:", "Holiday");
+		set("DayType4 name:", "Short");
+		string four = Path.Combine(env.Dir, "four.pro");
+		File.WriteAllLines(four, lines);
+		Answered(() => Click("button2"), Dialogs.FileDialog(four));
+		Assert.Equal(new[] { "Workday", "Weekend", "Holiday", "Short" }, Listed("comboBoxTue3"));
 	}
 
 	[Fact]

@@ -73,6 +73,14 @@ public class SwitchpointprofileTests : IDisposable
 			Dialogs.Click(configuration, "buttonOK");
 	}
 
+	// The window closed, Configuration OK as it opens, and the window opened again.
+	void ReopenAfterConfigurationOk()
+	{
+		f.Close();
+		Configure(c => { });
+		f = Open();
+	}
+
 	string ProValue(string label)
 	{
 		string[] lines = File.ReadAllLines("default.pro");
@@ -103,6 +111,16 @@ public class SwitchpointprofileTests : IDisposable
 			Dialogs.Click(d, "button2");
 			return true;
 		};
+	}
+
+	// The interval image that the stand-in meter holds.
+	byte[] MeterImage()
+	{
+		Array data = new byte[300];
+		int len = 0;
+		object address = 254;
+		Fields.Get<AxTariffComDevice.AxTariffCom>(main, "axTariffCom1").ReadIntervals(ref data, ref len, ref address);
+		return ((byte[])data).Take(len).ToArray();
 	}
 
 	string Msg(int i) { return C<ComboBox>("comboBox1").Items[i].ToString(); }
@@ -340,11 +358,7 @@ public class SwitchpointprofileTests : IDisposable
 		AddYearly("March", "5", "Any", "radioButtonD1");
 		Press("buttonSaveToMeter", Password("00000000"));
 		Assert.Equal(new[] { "", Msg(66), "", Msg(60) }, messages);
-		Array data = new byte[300];
-		int len = 0;
-		object address = 254;
-		Fields.Get<AxTariffComDevice.AxTariffCom>(main, "axTariffCom1").ReadIntervals(ref data, ref len, ref address);
-		Assert.Equal(0, len);
+		Assert.Empty(MeterImage());
 	}
 
 	[Fact]
@@ -353,28 +367,51 @@ public class SwitchpointprofileTests : IDisposable
 		AddDaily("7", "30", 0, 0, "2");
 		Press("buttonSaveToMeter", Password("12345678", true));
 		Assert.Equal(new[] { Msg(144) }, messages);
-		Array data = new byte[300];
-		int len = 0;
-		object address = 254;
-		Fields.Get<AxTariffComDevice.AxTariffCom>(main, "axTariffCom1").ReadIntervals(ref data, ref len, ref address);
-		Assert.Equal(0, len);
+		Assert.Empty(MeterImage());
 	}
 
 	// The main window's configuration array is filled by the Configuration form's OK; from then
-	// on the form opens on the main window's profile rather than the file's.
+	// on the form opens on the main window's profile rather than the file's, and a later
+	// Configuration OK keeps its points.
 	[Fact]
 	public void OkHandsTheProfileToTheMainWindow()
 	{
-		f.Close();
-		Configure(c => { });
-		f = Open();
+		ReopenAfterConfigurationOk();
 		AddDaily("7", "30", 0, 0, "2");
 		Press("buttonOK");
 		Assert.False(f.Visible);
-		Assert.Equal("1 1", Fields.Get<CMeterIO>(main, "mio").getDailySPCount() + " " + Fields.Get<CMeterIO>(main, "mio2").getDailySPCount());
+		Assert.Equal(1, Fields.Get<CMeterIO>(main, "mio").getDailySPCount());
 
+		Configure(c => Dialogs.Get(c, "comboBox4").Text = "2");
 		f = Open();
 		Assert.Equal(1, Mio.getDailySPCount());
 		Assert.Equal("T2", Rows("MyInfoTable")[0][Msg(7)]);
+	}
+
+	// What Configuration OK hands over reaches the meter with the profile: Saturday and Sunday
+	// are day type 2 in both seasons, the default tariff is 1.
+	[Fact]
+	public void ConfigurationIsWrittenToTheMeterWithTheProfile()
+	{
+		ReopenAfterConfigurationOk();
+		AddDaily("7", "30", 0, 0, "2");
+		Press("buttonSaveToMeter", Password("00000000"));
+		byte[] image = MeterImage();
+		Assert.Equal(new byte[] { 0, 0, 0, 0, 0, 5, 5, 0 }, image.Take(8));
+		CMeterIO meter = new CMeterIO();
+		meter.ParseIntervalsArray(image, (ushort)image.Length);
+		Assert.Equal(7, meter.getDailySwitchpoint(0).spHour);
+	}
+
+	[Fact]
+	public void OpenAfterConfigurationOkListsTheFilesPoints()
+	{
+		ReopenAfterConfigurationOk();
+		AddDaily("8", "00", 0, 0, "1");
+		string file = Path.Combine(dir.Dir, "other.pro");
+		Press("Savebutton2", Dialogs.FileDialog(file));
+		AddDaily("9", "00", 0, 0, "1");
+		Press("button1", Dialogs.FileDialog(file));
+		Assert.Equal(new object[] { (byte)8 }, Rows("MyInfoTable").Cast<DataRow>().Select(r => r[Msg(3)]));
 	}
 }

@@ -953,6 +953,7 @@ namespace WindowsApplication2
 			if(OpenTextFileDialog1.ShowDialog() == DialogResult.OK)
 			{
 				_LoadConfiguration_(OpenTextFileDialog1.FileName);
+				_LoadProfile_(OpenTextFileDialog1.FileName);
 				SetCurrentConfigurationFile(OpenTextFileDialog1.FileName);
 			}
 		}
@@ -1008,16 +1009,12 @@ namespace WindowsApplication2
 				if(textBoxSummerHour.Text == "1")
 				{
 					comboBoxSummerTime.Text = comboBoxSummerTime.Items[0].ToString();				
-					// Subtracts one from spMonth here, while the text box above used spMonth
-					// unchanged, so the combo box shows the item before it. For example, spMonth 3
-					// puts item 3 in the text box and item 2 in the combo box. An spMonth of 0
-					// would give index -1 and throw.
-					comboBoxSummerMonth.Text = comboBoxSummerMonth.Items[(aSwitchpoint.spMonth-1)].ToString();
+					comboBoxSummerMonth.Text = comboBoxSummerMonth.Items[aSwitchpoint.spMonth].ToString();
 				}
 				else
 				{
 					comboBoxSummerTime.Text = comboBoxSummerTime.Items[1].ToString();				
-					comboBoxSummerMonth.Text = comboBoxSummerMonth.Items[(aSwitchpoint.spMonth - 1)].ToString();
+					comboBoxSummerMonth.Text = comboBoxSummerMonth.Items[aSwitchpoint.spMonth].ToString();
 				}			
 				
 				aSwitchpoint = mio.getYearlySwitchpoint (Convert.ToByte(summerDSTSPif));
@@ -1030,12 +1027,12 @@ namespace WindowsApplication2
 				if(textBoxWinterHour.Text == "1")
 				{
 					comboBoxNormalTime.Text = comboBoxNormalTime.Items[0].ToString();				
-					comboBoxWinterMonth.Text = comboBoxWinterMonth.Items[(aSwitchpoint.spMonth-1)].ToString();
+					comboBoxWinterMonth.Text = comboBoxWinterMonth.Items[aSwitchpoint.spMonth].ToString();
 				}
 				else
 				{
 					comboBoxNormalTime.Text = comboBoxNormalTime.Items[1].ToString();				
-					comboBoxWinterMonth.Text = comboBoxWinterMonth.Items[(aSwitchpoint.spMonth-1)].ToString();
+					comboBoxWinterMonth.Text = comboBoxWinterMonth.Items[aSwitchpoint.spMonth].ToString();
 
 				}	
 			} 

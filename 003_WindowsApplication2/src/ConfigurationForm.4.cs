@@ -79,6 +79,7 @@ namespace WindowsApplication2
 									i++;
 								}
 								fileaddr.Close();		
+								_LoadProfile_(filename);
 							}	
 							catch(FileNotFoundException){
 								MessageBox.Show(comboBox6.Items[32].ToString());
@@ -89,6 +90,7 @@ namespace WindowsApplication2
 						{
 							//Load new conf. filedata from server: 
 							configuration_data = RezervStrArray ;
+							mio.ParseIntervalsArray(RezervMio.GetIntervalsArray(), RezervMio.getDataSize());
 						}
 
 

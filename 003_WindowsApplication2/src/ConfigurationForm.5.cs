@@ -178,5 +178,38 @@ namespace WindowsApplication2
                 if (!(comboBoxSan4.Items.Contains((sender as TextBox).Text))) { comboBoxSan4.Items.Add((sender as TextBox).Text); }
             }
         }
+
+        // Day type 1 (textBox8) and day type 4 (textBox5) follow the two handlers above: the name
+        // renames its own index once the lists hold it, and is added while the lists hold one
+        // fewer or while comboBoxDayNumber reads that count (item 36's text stands for one).
+        private void textBox8_TextChanged(object sender, EventArgs e)
+        {
+            DayTypeNameChanged(textBox8, 0, comboBox6.Items[36].ToString());
+        }
+
+        private void textBox5_TextChanged(object sender, EventArgs e)
+        {
+            DayTypeNameChanged(textBox5, 3, "4");
+        }
+
+        private void DayTypeNameChanged(TextBox box, int i, string count)
+        {
+            ComboBox[] week = {
+                comboBoxMon1, comboBoxMon2, comboBoxMon3, comboBoxMon4, comboBoxTue1, comboBoxTue2, comboBoxTue3, comboBoxTue4,
+                comboBoxWed1, comboBoxWed2, comboBoxWed3, comboBoxWed4, comboBoxThu1, comboBoxThu2, comboBoxThu3, comboBoxThu4,
+                comboBoxFri1, comboBoxFri2, comboBoxFri3, comboBoxFri4, comboBoxSat1, comboBoxSat2, comboBoxSat3, comboBoxSat4,
+                comboBoxSan1, comboBoxSan2, comboBoxSan3, comboBoxSan4 };
+            if (comboBoxMon1.Items.Count > i)
+            {
+                foreach (ComboBox cb in week) { cb.Items[i] = box.Text; }
+            }
+            if (comboBoxDayNumber.Text == count || comboBoxMon1.Items.Count == i)
+            {
+                foreach (ComboBox cb in week)
+                {
+                    if (!(cb.Items.Contains(box.Text))) { cb.Items.Add(box.Text); }
+                }
+            }
+        }
     }
 }

@@ -568,6 +568,7 @@ namespace WindowsApplication2
 			this.textBox8.Size = new System.Drawing.Size(110, 20);
 			this.textBox8.TabIndex = 28;
 			this.textBox8.Text = "";
+			this.textBox8.TextChanged += new System.EventHandler(this.textBox8_TextChanged);
 			// 
 			// label9
 			// 
@@ -618,6 +619,7 @@ namespace WindowsApplication2
 			this.textBox5.Size = new System.Drawing.Size(110, 20);
 			this.textBox5.TabIndex = 34;
 			this.textBox5.Text = "";
+			this.textBox5.TextChanged += new System.EventHandler(this.textBox5_TextChanged);
 			// 
 			// groupBox6
 			// 

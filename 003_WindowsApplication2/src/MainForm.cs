@@ -41,8 +41,7 @@ namespace WindowsApplication2
 		private System.ComponentModel.Container components = null;
 		//----------------------------------------------------------------------
 		// What the other forms take by reference.
-		private CMeterIO mio=new CMeterIO();//профиль точек переключения
-		private CMeterIO mio2=new CMeterIO();//конфигурация
+		private CMeterIO mio=new CMeterIO();//конфигурация и профиль точек переключения
 		private string[] ConfigurationArray=new string[600];
 		private byte[] NewButtonClick=new byte[2];
 		private string[] OldSeasonsNames=new string[5]{"","","","",""};
@@ -337,7 +336,7 @@ namespace WindowsApplication2
 		private void menuItem13_Click(object sender, System.EventArgs e)
 		{
 			ConfigurationForm f=new ConfigurationForm();
-			f.SetMainMio(ref mio2);
+			f.SetMainMio(ref mio);
 			f.SetConfigurationArray(ref ConfigurationArray);
 			f.SetNewButtonClick(ref NewButtonClick);
 			f.SetMainMenuItem(ref menuItem13);
@@ -355,7 +354,7 @@ namespace WindowsApplication2
 			f.SetTariffCommDevice(ref axTariffCom1);
 			f.SetConfigurationArray(ref ConfigurationArray);
 			f.SetMainMio(ref mio);
-			f.SetMainMio2(ref mio2);
+			f.SetMainMio2(ref mio);
 			f.SetMainMenuItem(ref menuItem14);
 			f.Show();
 		}

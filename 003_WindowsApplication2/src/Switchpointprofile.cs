@@ -258,7 +258,7 @@ namespace WindowsApplication2
 			sw.Close();
 		}
 
-		private void _LoadProfile_(string filename)
+		private void _LoadProfile_(string filename, bool chosenfile = false)
 		{
 			int i=0;
 			int j;
@@ -273,9 +273,10 @@ namespace WindowsApplication2
 					break;
 				}
 			}
-			// Interval data is read from the file only when ConfigurationArray is empty or its
-			// first slot is null. Otherwise it is copied from RezervMio.
-			if (i == 0)
+			// Interval data is read from the file when the user chose it (button1), or when
+			// ConfigurationArray is empty or its first slot is null. Otherwise it is copied from
+			// RezervMio.
+			if (i == 0 || chosenfile)
 			{
 				System.IO.StreamReader sr = System.IO.File.OpenText(filename);
 				string str;

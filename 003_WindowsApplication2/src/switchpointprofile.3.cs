@@ -88,7 +88,7 @@ namespace WindowsApplication2
 			if (GetFile.ShowDialog()==DialogResult.OK)
 			{
 				//Selected file input
-				_LoadProfile_(GetFile.FileName);
+				_LoadProfile_(GetFile.FileName, true);
                 // The profile is loaded first, then its path is stored as the default, and only
                 // then are the three grids refreshed from it.
                 SetCurrentConfigurationFile(GetFile.FileName);
