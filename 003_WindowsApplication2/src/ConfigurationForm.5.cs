@@ -194,11 +194,7 @@ namespace WindowsApplication2
 
         private void DayTypeNameChanged(TextBox box, int i, string count)
         {
-            ComboBox[] week = {
-                comboBoxMon1, comboBoxMon2, comboBoxMon3, comboBoxMon4, comboBoxTue1, comboBoxTue2, comboBoxTue3, comboBoxTue4,
-                comboBoxWed1, comboBoxWed2, comboBoxWed3, comboBoxWed4, comboBoxThu1, comboBoxThu2, comboBoxThu3, comboBoxThu4,
-                comboBoxFri1, comboBoxFri2, comboBoxFri3, comboBoxFri4, comboBoxSat1, comboBoxSat2, comboBoxSat3, comboBoxSat4,
-                comboBoxSan1, comboBoxSan2, comboBoxSan3, comboBoxSan4 };
+            ComboBox[,] week = WeekBoxes();
             if (comboBoxMon1.Items.Count > i)
             {
                 foreach (ComboBox cb in week) { cb.Items[i] = box.Text; }

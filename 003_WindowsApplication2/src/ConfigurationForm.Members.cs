@@ -171,12 +171,11 @@ namespace WindowsApplication2
 		}
 
 		/// <summary>
-		/// Puts the form's settings into mio: the day type of each weekday in each season, the
-		/// default tariff and relay states, and with daylight saving on its enter and exit hours.
+		/// The 28 weekday boxes, one row a day (Monday to Sunday), one column a season.
 		/// </summary>
-		public void CopyConfigurationToMio()
+		private ComboBox[,] WeekBoxes()
 		{
-			ComboBox[,] week = {
+			return new ComboBox[,] {
 				{ comboBoxMon1, comboBoxMon2, comboBoxMon3, comboBoxMon4 },
 				{ comboBoxTue1, comboBoxTue2, comboBoxTue3, comboBoxTue4 },
 				{ comboBoxWed1, comboBoxWed2, comboBoxWed3, comboBoxWed4 },
@@ -184,6 +183,15 @@ namespace WindowsApplication2
 				{ comboBoxFri1, comboBoxFri2, comboBoxFri3, comboBoxFri4 },
 				{ comboBoxSat1, comboBoxSat2, comboBoxSat3, comboBoxSat4 },
 				{ comboBoxSan1, comboBoxSan2, comboBoxSan3, comboBoxSan4 } };
+		}
+
+		/// <summary>
+		/// Puts the form's settings into mio: the day type of each weekday in each season, the
+		/// default tariff and relay states, and with daylight saving on its enter and exit hours.
+		/// </summary>
+		public void CopyConfigurationToMio()
+		{
+			ComboBox[,] week = WeekBoxes();
 			// Day type names in their order: day type 1 is textBox8, day type 4 is textBox5.
 			string[] names = { textBox8.Text, textBox7.Text, textBox6.Text, textBox5.Text };
 			for (byte day = 0; day < 7; day++)
