@@ -258,6 +258,20 @@ public class SwitchpointprofileTests : IDisposable
 		Assert.Equal(0, Rows("MyInfoTable2").Count);
 	}
 
+	// A daylight-saving row locks Add; picking the grid's blank row past the table frees it for
+	// the second daylight-saving point.
+	[Fact]
+	public void YearlyBlankRowLetsTheSecondDaylightSavingPointBeAdded()
+	{
+		AddYearly("March", "Any", "Sunday", "radioButtonDST1");
+		Assert.False(C<Button>("button4").Enabled);
+		PickRow("dataGrid2", 1);
+		Assert.Equal("1", C<TextBox>("textBox5").Text);
+		AddYearly("October", "Any", "Sunday", "radioButtonDST2");
+		Assert.Empty(messages);
+		Assert.Equal(new byte[] { 3, 10 }, new[] { Mio.getYearlySwitchpoint(0).spMonth, Mio.getYearlySwitchpoint(1).spMonth });
+	}
+
 	[Fact]
 	public void YearlyFilterNarrowsTheGridAndTheCalendarFillsTheFields()
 	{
@@ -385,6 +399,20 @@ public class SwitchpointprofileTests : IDisposable
 		Configure(c => Dialogs.Get(c, "comboBox4").Text = "2");
 		f = Open();
 		Assert.Equal(1, Mio.getDailySPCount());
+		Assert.Equal("T2", Rows("MyInfoTable")[0][Msg(7)]);
+	}
+
+	// From a fresh start the profile's OK alone is kept: by the next profile window, and after a
+	// Configuration OK.
+	[Fact]
+	public void OkFromAFreshStartIsKeptByTheNextWindows()
+	{
+		AddDaily("7", "30", 0, 0, "2");
+		Press("buttonOK");
+		f = Open();
+		Assert.Equal("T2", Rows("MyInfoTable")[0][Msg(7)]);
+		Assert.Equal(1, Clock().SPs.getCount(0));
+		ReopenAfterConfigurationOk();
 		Assert.Equal("T2", Rows("MyInfoTable")[0][Msg(7)]);
 	}
 

@@ -877,9 +877,9 @@ namespace WindowsApplication2
 		private void dataGrid2_Click(object sender, System.EventArgs e)
 		{
 			// Codes 9 and 10 are the daylight-saving functions in the yearly list. Selecting such
-			// a row disables the three buttons.
-			if(MyInfoTable2.Rows[this.dataGrid2.CurrentRowIndex][this.comboBox1.Items[7].ToString()] == (object)this.YSPFunctions[9] ||
-				MyInfoTable2.Rows[this.dataGrid2.CurrentRowIndex][this.comboBox1.Items[7].ToString()] == (object)this.YSPFunctions[10])
+			// a row disables the three buttons; the blank row past the table enables them.
+			if(this.dataGrid2.CurrentRowIndex < MyInfoTable2.Rows.Count && (MyInfoTable2.Rows[this.dataGrid2.CurrentRowIndex][this.comboBox1.Items[7].ToString()] == (object)this.YSPFunctions[9] ||
+				MyInfoTable2.Rows[this.dataGrid2.CurrentRowIndex][this.comboBox1.Items[7].ToString()] == (object)this.YSPFunctions[10]))
 			{
 				this.button15.Enabled = false;
 				this.button11.Enabled = false;

@@ -513,13 +513,14 @@ namespace WindowsApplication2
         }
 
         /// <summary>
-        /// Closing with OK first copies the edits back through the three Copy calls, in this order.
+        /// Closing with OK first copies the edits back through the four Copy calls, in this order.
         /// </summary>
         private void buttonOK_Click(object sender, EventArgs e)
         {
             this.CopyNewButtonClick();
             this.CopyMainMio();
             this.CopyMainMio2();
+            this.CopyMainStrArray();
             this.Close();
         }
 

@@ -15,9 +15,9 @@ namespace WindowsApplication2
 		{
 			dataGrid2.Select(dataGrid2.CurrentRowIndex);
 			textBox5.Text = dataGrid2.CurrentRowIndex.ToString();
-			// Only YSPFunctions entries 9 and 10 lock the buttons; any other value turns them back
-			// on.
-			if (MyInfoTable2.Rows[dataGrid2.CurrentRowIndex][comboBox1.Items[7].ToString()].ToString() == YSPFunctions[9] || MyInfoTable2.Rows[dataGrid2.CurrentRowIndex][comboBox1.Items[7].ToString()].ToString() == YSPFunctions[10])
+			// Only YSPFunctions entries 9 and 10 lock the buttons; any other value, or the blank
+			// row past the table, turns them back on.
+			if (dataGrid2.CurrentRowIndex < MyInfoTable2.Rows.Count && (MyInfoTable2.Rows[dataGrid2.CurrentRowIndex][comboBox1.Items[7].ToString()].ToString() == YSPFunctions[9] || MyInfoTable2.Rows[dataGrid2.CurrentRowIndex][comboBox1.Items[7].ToString()].ToString() == YSPFunctions[10]))
 			{
 				button15.Enabled = false;
 				button11.Enabled = false;

@@ -158,6 +158,8 @@ namespace WindowsApplication2
 		private MeterIO.CMeterIO RezervMio;
 		private MeterIO.CMeterIO RezervMio2;
 		private string[] ConfigurationArray;
+		// The configuration lines that Switchpointprofile_Load read; OK hands them to ConfigurationArray while it is empty.
+		private string[] ProFileData;
 		private byte[] NewButtonClick;
 		private string[] OldSeasonsNames;
 		private string[] OldDayTypesNames;

@@ -99,6 +99,18 @@ namespace WindowsApplication2
 
 		}
 
+		/// <summary>
+		/// While the main window holds no configuration lines, hands it the lines that the load
+		/// read, so the next windows take the main window's data as after a Configuration OK.
+		/// </summary>
+		private void CopyMainStrArray()
+		{
+			if (ConfigurationArray[0] == null && ProFileData != null)
+			{
+				ProFileData.CopyTo(ConfigurationArray, 0);
+			}
+		}
+
 		public void SetMainMio2(ref MeterIO.CMeterIO m) 
 		{
 			this.RezervMio2=m;

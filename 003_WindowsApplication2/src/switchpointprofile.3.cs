@@ -132,7 +132,7 @@ namespace WindowsApplication2
 				return;
 			}
 
-			string[] ProFileData=new string[600];			
+			ProFileData=new string[600];
 			
 			// i becomes the number of entries before the first null in ConfigurationArray. Only
 			// when that is 0 is the profile read from the file, and then i counts the lines read,
