@@ -1,4 +1,6 @@
 using System;
+using System.Globalization;
+using System.Threading;
 using System.Linq;
 using System.Windows.Forms;
 using WindowsApplication2;
@@ -19,6 +21,8 @@ public class DateTimeTests
 		using (new ProgramDir())
 		using (var dialogs = new Dialogs())
 		{
+			// The meter's reading is day first in any culture.
+			Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
 			var main = new MainForm();
 			main.Show();
 			DateTimeForm form = Open(main);

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using WindowsApplication2;
 using Xunit;
@@ -43,8 +44,12 @@ public class LogFileTests
 			Assert.Equal(new[] { "Reading date/time from meter" }, Messages(log));
 			Assert.False(main.Menu.MenuItems[1].MenuItems[2].Enabled);
 
+			// The entry is stamped when the log is cleared, not when the window opened.
+			Thread.Sleep(1500);
+			DateTime cleared = DateTime.Now.AddSeconds(-1);
 			Dialogs.Click(log, "button1");
 			Assert.Equal(new[] { "Activated Logging" }, Messages(log));
+			Assert.InRange(DateTime.Parse((string)log.MyInfoTable.Rows[0][2]), cleared, DateTime.Now);
 
 			ClickActivateLogging(log);
 			clock.button1.PerformClick();

@@ -196,6 +196,17 @@ public class MeterIOTests
 		Assert.False(new CMeterIO().ParseIntervalsArray(new byte[length], (ushort)length));
 	}
 
+	// A refused image leaves the points it read, and the size still packs all of them.
+	[Fact]
+	public void ImageWithoutTerminatorIsRefusedAndStillPacks()
+	{
+		var io = Filled();
+		byte[] unterminated = io.GetIntervalsArray().Take(48).ToArray();
+		Assert.False(io.ParseIntervalsArray(unterminated, 48));
+		Assert.Equal(1, io.getDailySPCount());
+		Assert.Equal(io.getDataSize(), io.GetIntervalsArray().Length);
+	}
+
 	[Fact]
 	public void IntervalsFileRoundTrip()
 	{

@@ -125,6 +125,19 @@ public class SwitchpointprofileTests : IDisposable
 
 	string Msg(int i) { return C<ComboBox>("comboBox1").Items[i].ToString(); }
 
+	// Save... over an existing file: the file dialog asks whether to replace it, and Yes is pressed.
+	static Func<Form, bool> Replace(string path)
+	{
+		Func<Form, bool> save = Dialogs.FileDialog(path);
+		return d =>
+		{
+			if (save(d)) return true;
+			if (d.GetType().Name != "MessageBoxForm") return false;
+			d.DialogResult = DialogResult.Yes;
+			return true;
+		};
+	}
+
 	void AddDaily(string hour, string minute, int season, int dayType, string tariff)
 	{
 		Page(0);
@@ -441,5 +454,91 @@ public class SwitchpointprofileTests : IDisposable
 		AddDaily("9", "00", 0, 0, "1");
 		Press("button1", Dialogs.FileDialog(file));
 		Assert.Equal(new object[] { (byte)8 }, Rows("MyInfoTable").Cast<DataRow>().Select(r => r[Msg(3)]));
+	}
+
+	// Every refresh empties the clock before it draws the points again, however many there are.
+	[Fact]
+	public void ClockHoldsEachPointOnceAfterEveryRefresh()
+	{
+		for (int h = 0; h < 9; h++)
+			AddDaily(h.ToString(), "00", 0, 0, "1");
+		Assert.Equal(9, Clock().SPs.getCount(0));
+		Press("button8");
+		Assert.Equal(9, Clock().SPs.getCount(0));
+		C<ComboBox>("comboBoxInfoSeason").SelectedIndex = 1;
+		C<ComboBox>("comboBoxInfoSeason").SelectedIndex = 0;
+		Assert.Equal(9, Clock().SPs.getCount(0));
+	}
+
+	// Remove takes the row's own point, not another point of the same date; a row number that is
+	// no number is answered.
+	[Fact]
+	public void YearlyRemoveTakesTheRowsOwnPoint()
+	{
+		AddYearly("May", "1", "Any", "radioButtonS1");
+		AddYearly("May", "1", "Any", "radioButtonD1");
+		string dayType1 = Msg(12) + " " + ProValue("DayType1 name:");
+		PickRow("dataGrid2", Rows("MyInfoTable2").Cast<DataRow>().ToList().FindIndex(r => (string)r[Msg(7)] == dayType1));
+		Press("button15");
+		Assert.Equal(1, Mio.getYearlySPCount());
+		Assert.Equal(5, Mio.getYearlySwitchpoint(0).spFunction);
+
+		C<TextBox>("textBox5").Text = "x";
+		Press("button15");
+		Assert.Equal(new[] { Msg(17) }, messages);
+	}
+
+	// Points of a day type that the configuration doesn't name (here day type 3) show in the
+	// yearly and non-repeating grids by the general form, and Change replaces them.
+	[Fact]
+	public void PointsOfAnUnnamedDayTypeAreChanged()
+	{
+		var io = new CMeterIO();
+		io.addYearlySwitchpoint(1, 0, 5, 3);
+		io.addNonRepeatingSwitchPoint(1, 5, 27, 3);
+		string file = Path.Combine(dir.Dir, "daytype3.pro");
+		File.WriteAllLines(file, File.ReadAllLines("default.pro").TakeWhile(l => l != "intervals data begin:")
+			.Concat(new[] { "intervals data begin:" }).Concat(io.GetIntervalsArray().Select(b => b.ToString())).Concat(new[] { "intervals data end:" }));
+		Press("button1", Dialogs.FileDialog(file));
+		Assert.Equal(Msg(12) + " ", Rows("MyInfoTable2")[0][Msg(7)]);
+
+		Page(1);
+		PickRow("dataGrid2", 0);
+		Set("comboBoxYSPMonth", "June");
+		Check("radioButtonD1");
+		Press("button11");
+		Assert.Equal(new byte[] { 1, 6, 1 }, new[] { Mio.getYearlySPCount(), Mio.getYearlySwitchpoint(0).spMonth, Mio.getYearlySwitchpoint(0).spFunction });
+
+		Page(2);
+		PickRow("dataGrid3", 0);
+		Set("comboBoxNRSPDayNumber", "2");
+		Check("radioButtonD11");
+		Press("buttonChangeNRSP");
+		Assert.Empty(messages);
+		Assert.Equal(new byte[] { 1, 2, 1 }, new[] { Mio.getNonRepeatingSPCount(), Mio.getNonRepeatingSwitchPoint(0).spDay, Mio.getNonRepeatingSwitchPoint(0).spFunction });
+	}
+
+	// Files that lack a marker: Save... over a file without the interval block, Open... of a block
+	// without its end line, and Save... to a new file while the current one lacks "???".
+	[Fact]
+	public void ProfileFilesWithoutTheirMarkersAreSavedAndOpened()
+	{
+		AddDaily("7", "30", 0, 0, "2");
+		string[] header = File.ReadAllLines("default.pro").TakeWhile(l => l != "intervals data begin:").ToArray();
+		string file = Path.Combine(dir.Dir, "header.pro");
+		File.WriteAllLines(file, header);
+		Press("Savebutton2", Replace(file));
+		Assert.Equal("intervals data end:", File.ReadAllLines(file).Last());
+
+		File.WriteAllLines(file, File.ReadAllLines(file).Where(l => l != "intervals data end:"));
+		AddDaily("9", "00", 0, 0, "1");
+		Press("button1", Dialogs.FileDialog(file));
+		Assert.Equal(1, Mio.getDailySPCount());
+
+		File.WriteAllLines(file, header.Where(l => l != "???"));
+		string other = Path.Combine(dir.Dir, "other.pro");
+		Press("Savebutton2", Dialogs.FileDialog(other));
+		Assert.Equal("intervals data end:", File.ReadAllLines(other).Last());
+		Assert.Empty(messages);
 	}
 }

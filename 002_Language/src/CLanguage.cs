@@ -41,7 +41,12 @@ namespace Language
 			}
 			set
 			{
-				mCurrentLanguage=value;
+				// A change of language reloads the string resources as well.
+				if(mCurrentLanguage!=value)
+				{
+					mCurrentLanguage=value;
+					LoadStringResources();
+				}
 			}
 		}
 
@@ -68,14 +73,14 @@ namespace Language
 			xmldecl=doc.CreateXmlDeclaration("1.0",null,null);
 			doc.InsertBefore(xmldecl, root);
 
-			currentLanguage = newCurrentLanguage;
+			mCurrentLanguage = newCurrentLanguage;
 
 			filename_prefix="Language/";
 			filename_postfix=".lng.xml";
 
 			mStringResources = new ArrayList();
 
-			// Strings are loaded once here; setting currentLanguage later does not reload them.
+			// Strings are loaded here; setting currentLanguage later reloads them.
 			LoadStringResources(); 
 		}
 

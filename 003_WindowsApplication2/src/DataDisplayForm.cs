@@ -519,7 +519,7 @@ namespace WindowsApplication2
 			}
 
 
-            f2.label1.Text = comboBox6.Items[61].ToString(); //Command to meter
+            f2.label1.Text = comboBox6.Items[68].ToString(); //Command to meter
 
 			f2.SetTariffCommDevice(ref axTariffCom2);
 			f2.SetTariffDataRef(ref buffer);
@@ -529,6 +529,7 @@ namespace WindowsApplication2
 			// This dialog stays open after a failed or cancelled change so the user can try again.
 			if (f2.DialogResult == DialogResult.OK)
 				this.Close();
+			f2.Dispose();
 
 		}
 

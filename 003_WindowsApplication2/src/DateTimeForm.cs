@@ -714,6 +714,7 @@ namespace WindowsApplication2
 
 
 				InFrm.ShowDialog();
+				InFrm.Dispose();
 
 				if(InFrm.DialogResult==DialogResult.Cancel)
 				{
@@ -737,8 +738,9 @@ namespace WindowsApplication2
 				string date1 = "";
 		
 		
-				// Inserts "/" after the 2nd and 4th characters and a space after the 6th, so a
-				// twelve-character reading "abcdefghijkl" becomes "ab/cd/ef ghijkl".
+				// Inserts "/" after the 2nd and 4th characters, a space after the 6th and ":" after
+				// the 8th and 10th, so a twelve-character reading "abcdefghijkl" becomes
+				// "ab/cd/ef gh:ij:kl".
 				for(rr=0;rr<Res.Length;rr++)
 				{
 					date1 = date1+Res[rr];
@@ -756,10 +758,15 @@ namespace WindowsApplication2
 					{
 						date1+=" ";
 					}
+
+					if(rr==7 || rr==9)
+					{
+						date1+=":";
+					}
 				}
 				
-				// Parsing follows the current culture, and a FormatException is not caught here.
-				DateTime dt=System.DateTime.Parse(date1);
+				// The reading is day, month, two-digit year, whatever the current culture.
+				DateTime dt=System.DateTime.ParseExact(date1,"dd/MM/yy HH:mm:ss",System.Globalization.CultureInfo.InvariantCulture);
 				
 				dateTimePicker1.Value=dt;
 				
@@ -814,7 +821,7 @@ namespace WindowsApplication2
 				}
 				else
 				{
-					iYear=iYear-1000;
+					iYear=iYear%100;
 				}
 				if(iYear<10)
 				{
@@ -907,7 +914,8 @@ namespace WindowsApplication2
 				catch(Exception) 
 				{
 					LogFileSaveString(axTariffCom2.MeterID.ToString(),dateTimePicker1.Value.ToString(),comboBox2.Items[76].ToString());
-					
+					MessageBox.Show(comboBox2.Items[76].ToString());
+					return;
 				}//конец блока
 					
 				// Switches to the read mode, re-runs this handler to read the clock back from the

@@ -362,8 +362,8 @@ namespace WindowsApplication2
 					break;
 				case 3:
 					string s=axTariffCom2.readDateTime();
-					// A reading is ddMMyyHH:mm:ss; anything else is the meter's error code.
-					if(s==null || s.Length!=14)
+					// A reading is ddMMyyHHmmss; anything else is the meter's error code.
+					if(s==null || s.Length!=12)
 					{
 						int code;
 						Answer=(s!=null && int.TryParse(s,out code) && code<0) ? code : -2;

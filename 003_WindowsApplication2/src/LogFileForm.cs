@@ -316,7 +316,7 @@ public class LogFileForm : System.Windows.Forms.Form
                 b=1;
                 // "-" fills the number field of entries that this form writes itself.
                 string num="-";
-                string date=dateTimePicker1.Value.ToString();
+                string date=DateTime.Now.ToString();
                 // Index 80 is "Activated Logging". Indices 77 to 81 of the hidden list hold the
                 // column names and the two switch messages, so adding or removing an earlier item
                 // shifts all of them.
@@ -443,7 +443,7 @@ public class LogFileForm : System.Windows.Forms.Form
                 byte b =new byte();
                 b=0;
                 string num="-";
-                string date=dateTimePicker1.Value.ToString();
+                string date=DateTime.Now.ToString();
                 string kind=comboBox1.Items[81].ToString();
                 MyBinWcr.Write(b);
                 MyBinWcr.Write(num);
@@ -455,7 +455,7 @@ public class LogFileForm : System.Windows.Forms.Form
                 byte b =new byte();
                 b=1;
                 string num="-";
-                string date=dateTimePicker1.Value.ToString();
+                string date=DateTime.Now.ToString();
                 string kind=comboBox1.Items[80].ToString();
                 MyBinWcr.Write(b);
                 MyBinWcr.Write(num);
@@ -499,7 +499,7 @@ public class LogFileForm : System.Windows.Forms.Form
                     byte b =new byte();
                     b=0;
                     string num="-";
-                    string date=dateTimePicker1.Value.ToString();
+                    string date=DateTime.Now.ToString();
                     string kind=comboBox1.Items[81].ToString();
                     MyBinWcr.Write(b);
                     MyBinWcr.Write(num);
@@ -511,7 +511,7 @@ public class LogFileForm : System.Windows.Forms.Form
                     byte b =new byte();
                     b=1;
                     string num="-";
-                    string date=dateTimePicker1.Value.ToString();
+                    string date=DateTime.Now.ToString();
                     string kind=comboBox1.Items[80].ToString();
                     MyBinWcr.Write(b);
                     MyBinWcr.Write(num);
@@ -534,7 +534,7 @@ public class LogFileForm : System.Windows.Forms.Form
                     b=0;
                     MyBinWcr.Write(b);
                     string num="-";
-                    string date=dateTimePicker1.Value.ToString();
+                    string date=DateTime.Now.ToString();
                     string kind=comboBox1.Items[81].ToString();
                     // Writing the flag left the position at byte 1. Seeking to the end makes the
                     // new entry append instead of overwriting the first record.
@@ -550,7 +550,7 @@ public class LogFileForm : System.Windows.Forms.Form
                     b=1;
                     MyBinWcr.Write(b);
                     string num="-";
-                    string date=dateTimePicker1.Value.ToString();
+                    string date=DateTime.Now.ToString();
                     string kind=comboBox1.Items[80].ToString();
                     MyBinWcr.Seek(0,SeekOrigin.End);
                     MyBinWcr.Write(num);

@@ -20,47 +20,47 @@ namespace WindowsApplication2
 		private void RefreshDSPGridData2()
 		{
 		/////////////borra los alarmpoints
-		for(byte i=0;i<meterDailySwitchpointControl1.SPs.getCount(0);i++)
+		for(byte i=0;i<meterDailySwitchpointControl1.SPs.getCount(0);)
 		{
 			meterDailySwitchpointControl1.SPs.RemoveAt(0,i);
 			meterDailySwitchpointControl1.Invalidate();
 		}
-		for(byte i=0;i<meterDailySwitchpointControl1.SPs.getCount(1);i++)
+		for(byte i=0;i<meterDailySwitchpointControl1.SPs.getCount(1);)
 		{
 			meterDailySwitchpointControl1.SPs.RemoveAt(1,i);
 			meterDailySwitchpointControl1.Invalidate();
 		}
-		for(byte i=0;i<meterDailySwitchpointControl1.SPs.getCount(2);i++)
+		for(byte i=0;i<meterDailySwitchpointControl1.SPs.getCount(2);)
 		{
 			meterDailySwitchpointControl1.SPs.RemoveAt(2,i);
 			meterDailySwitchpointControl1.Invalidate();
 		}	
-		for(byte i=0;i<meterDailySwitchpointControl1.SPs.getCount(0);i++)
+		for(byte i=0;i<meterDailySwitchpointControl1.SPs.getCount(0);)
 		{
 			meterDailySwitchpointControl1.SPs.RemoveAt(0,i);
 			meterDailySwitchpointControl1.Invalidate();
 		}
-		for(byte i=0;i<meterDailySwitchpointControl1.SPs.getCount(1);i++)
+		for(byte i=0;i<meterDailySwitchpointControl1.SPs.getCount(1);)
 		{
 			meterDailySwitchpointControl1.SPs.RemoveAt(1,i);
 			meterDailySwitchpointControl1.Invalidate();
 		}
-		for(byte i=0;i<meterDailySwitchpointControl1.SPs.getCount(2);i++)
+		for(byte i=0;i<meterDailySwitchpointControl1.SPs.getCount(2);)
 		{
 			meterDailySwitchpointControl1.SPs.RemoveAt(2,i);
 			meterDailySwitchpointControl1.Invalidate();
 		}		
-		for(byte i=0;i<meterDailySwitchpointControl1.SPs.getCount(0);i++)
+		for(byte i=0;i<meterDailySwitchpointControl1.SPs.getCount(0);)
 		{
 			meterDailySwitchpointControl1.SPs.RemoveAt(0,i);
 			meterDailySwitchpointControl1.Invalidate();
 		}
-		for(byte i=0;i<meterDailySwitchpointControl1.SPs.getCount(1);i++)
+		for(byte i=0;i<meterDailySwitchpointControl1.SPs.getCount(1);)
 		{
 			meterDailySwitchpointControl1.SPs.RemoveAt(1,i);
 			meterDailySwitchpointControl1.Invalidate();
 		}
-		for(byte i=0;i<meterDailySwitchpointControl1.SPs.getCount(2);i++)
+		for(byte i=0;i<meterDailySwitchpointControl1.SPs.getCount(2);)
 		{
 			meterDailySwitchpointControl1.SPs.RemoveAt(2,i);
 			meterDailySwitchpointControl1.Invalidate();
@@ -392,47 +392,47 @@ namespace WindowsApplication2
 		private void RefreshDSPGridData()
 		{
 		/////////////borra los alarmpoints
-		for(byte i=0;i<meterDailySwitchpointControl1.SPs.getCount(0);i++)
+		for(byte i=0;i<meterDailySwitchpointControl1.SPs.getCount(0);)
 		{
 			meterDailySwitchpointControl1.SPs.RemoveAt(0,i);
 			meterDailySwitchpointControl1.Invalidate();
 		}
-		for(byte i=0;i<meterDailySwitchpointControl1.SPs.getCount(1);i++)
+		for(byte i=0;i<meterDailySwitchpointControl1.SPs.getCount(1);)
 		{
 			meterDailySwitchpointControl1.SPs.RemoveAt(1,i);
 			meterDailySwitchpointControl1.Invalidate();
 		}
-		for(byte i=0;i<meterDailySwitchpointControl1.SPs.getCount(2);i++)
+		for(byte i=0;i<meterDailySwitchpointControl1.SPs.getCount(2);)
 		{
 			meterDailySwitchpointControl1.SPs.RemoveAt(2,i);
 			meterDailySwitchpointControl1.Invalidate();
 		}	
-		for(byte i=0;i<meterDailySwitchpointControl1.SPs.getCount(0);i++)
+		for(byte i=0;i<meterDailySwitchpointControl1.SPs.getCount(0);)
 		{
 			meterDailySwitchpointControl1.SPs.RemoveAt(0,i);
 			meterDailySwitchpointControl1.Invalidate();
 		}
-		for(byte i=0;i<meterDailySwitchpointControl1.SPs.getCount(1);i++)
+		for(byte i=0;i<meterDailySwitchpointControl1.SPs.getCount(1);)
 		{
 			meterDailySwitchpointControl1.SPs.RemoveAt(1,i);
 			meterDailySwitchpointControl1.Invalidate();
 		}
-		for(byte i=0;i<meterDailySwitchpointControl1.SPs.getCount(2);i++)
+		for(byte i=0;i<meterDailySwitchpointControl1.SPs.getCount(2);)
 		{
 			meterDailySwitchpointControl1.SPs.RemoveAt(2,i);
 			meterDailySwitchpointControl1.Invalidate();
 		}		
-		for(byte i=0;i<meterDailySwitchpointControl1.SPs.getCount(0);i++)
+		for(byte i=0;i<meterDailySwitchpointControl1.SPs.getCount(0);)
 		{
 			meterDailySwitchpointControl1.SPs.RemoveAt(0,i);
 			meterDailySwitchpointControl1.Invalidate();
 		}
-		for(byte i=0;i<meterDailySwitchpointControl1.SPs.getCount(1);i++)
+		for(byte i=0;i<meterDailySwitchpointControl1.SPs.getCount(1);)
 		{
 			meterDailySwitchpointControl1.SPs.RemoveAt(1,i);
 			meterDailySwitchpointControl1.Invalidate();
 		}
-		for(byte i=0;i<meterDailySwitchpointControl1.SPs.getCount(2);i++)
+		for(byte i=0;i<meterDailySwitchpointControl1.SPs.getCount(2);)
 		{
 			meterDailySwitchpointControl1.SPs.RemoveAt(2,i);
 			meterDailySwitchpointControl1.Invalidate();
@@ -942,7 +942,7 @@ namespace WindowsApplication2
 				// CreateText overwrites the file, and the lines read above are written back in the
 				// same order.
 				sw=di.CreateText();
-				for(I=0;I<=IC;I++)
+				for(I=0;I<IC;I++)
 				{
 					sw.WriteLine(Co[I]);
 				}

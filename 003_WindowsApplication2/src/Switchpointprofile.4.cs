@@ -28,7 +28,7 @@ namespace WindowsApplication2
 			}
 			if(comboBoxYSPDoW.Text == "")
 			{
-				MessageBox.Show(this.comboBox1.Items[28].ToString());
+				MessageBox.Show(this.comboBox1.Items[29].ToString());
 				return;
 			}
 			CYearlySwitchPoint tempYSP = new CYearlySwitchPoint();
@@ -310,55 +310,54 @@ namespace WindowsApplication2
 		{
 			//DAYTYPES
 			byte hhh;
-			// RemoveAt is called while getCount shrinks and the index grows, so one pass can leave
-			// entries behind. The pass is run three times per category.
-			for(hhh = 0; hhh < this.meterDailySwitchpointControl1.SPs.getCount(0); hhh++)
+			// hhh stays 0, so each pass removes the first entry until the category is empty.
+			for(hhh = 0; hhh < this.meterDailySwitchpointControl1.SPs.getCount(0); )
 			{
 				this.meterDailySwitchpointControl1.SPs.RemoveAt(0, hhh);
 				this.meterDailySwitchpointControl1.Invalidate();
 			}
 			//SEASONS
-			for(hhh = 0; hhh < this.meterDailySwitchpointControl1.SPs.getCount(1); hhh++)
+			for(hhh = 0; hhh < this.meterDailySwitchpointControl1.SPs.getCount(1); )
 			{
 				this.meterDailySwitchpointControl1.SPs.RemoveAt(1, hhh);
 				this.meterDailySwitchpointControl1.Invalidate();
 			}
 			//FUNCTIONS
-			for(hhh = 0; hhh < this.meterDailySwitchpointControl1.SPs.getCount(2); hhh++)
+			for(hhh = 0; hhh < this.meterDailySwitchpointControl1.SPs.getCount(2); )
 			{
 				this.meterDailySwitchpointControl1.SPs.RemoveAt(2, hhh);
 				this.meterDailySwitchpointControl1.Invalidate();
 			}
-			for(hhh = 0; hhh < this.meterDailySwitchpointControl1.SPs.getCount(0); hhh++)
+			for(hhh = 0; hhh < this.meterDailySwitchpointControl1.SPs.getCount(0); )
 			{
 				this.meterDailySwitchpointControl1.SPs.RemoveAt(0, hhh);
 				this.meterDailySwitchpointControl1.Invalidate();
 			}
 			//SEASONS
-			for(hhh = 0; hhh < this.meterDailySwitchpointControl1.SPs.getCount(1); hhh++)
+			for(hhh = 0; hhh < this.meterDailySwitchpointControl1.SPs.getCount(1); )
 			{
 				this.meterDailySwitchpointControl1.SPs.RemoveAt(1, hhh);
 				this.meterDailySwitchpointControl1.Invalidate();
 			}
 			//FUNCTIONS
-			for(hhh = 0; hhh < this.meterDailySwitchpointControl1.SPs.getCount(2); hhh++)
+			for(hhh = 0; hhh < this.meterDailySwitchpointControl1.SPs.getCount(2); )
 			{
 				this.meterDailySwitchpointControl1.SPs.RemoveAt(2, hhh);
 				this.meterDailySwitchpointControl1.Invalidate();
 			}
-			for(hhh = 0; hhh < this.meterDailySwitchpointControl1.SPs.getCount(0); hhh++)
+			for(hhh = 0; hhh < this.meterDailySwitchpointControl1.SPs.getCount(0); )
 			{
 				this.meterDailySwitchpointControl1.SPs.RemoveAt(0, hhh);
 				this.meterDailySwitchpointControl1.Invalidate();
 			}
 			//SEASONS
-			for(hhh = 0; hhh < this.meterDailySwitchpointControl1.SPs.getCount(1); hhh++)
+			for(hhh = 0; hhh < this.meterDailySwitchpointControl1.SPs.getCount(1); )
 			{
 				this.meterDailySwitchpointControl1.SPs.RemoveAt(1, hhh);
 				this.meterDailySwitchpointControl1.Invalidate();
 			}
 			//FUNCTIONS
-			for(hhh = 0; hhh < this.meterDailySwitchpointControl1.SPs.getCount(2); hhh++)
+			for(hhh = 0; hhh < this.meterDailySwitchpointControl1.SPs.getCount(2); )
 			{
 				this.meterDailySwitchpointControl1.SPs.RemoveAt(2, hhh);
 				this.meterDailySwitchpointControl1.Invalidate();
@@ -763,11 +762,11 @@ namespace WindowsApplication2
 				MessageBox.Show(this.comboBox1.Items[16].ToString());
 				return;
 			}
-			// Throws if textBox4 is not a number from 0 to 255.
-			i = Convert.ToByte(this.textBox4.Text);
 			DataRow currRow;
 			try
 			{
+				// Text that is no number from 0 to 255 is answered as a missing row.
+				i = Convert.ToByte(this.textBox4.Text);
 				currRow = MyInfoTable.Rows[i];
 			}
 			catch(Exception)

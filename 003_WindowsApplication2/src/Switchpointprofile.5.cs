@@ -26,14 +26,12 @@ namespace WindowsApplication2
                 MessageBox.Show(this.comboBox1.Items[16].ToString());
                 return;
             }
-            // Convert.ToByte throws on text that is not a number from 0 to 255; only the empty
-            // case is checked before this.
-            num = Convert.ToByte(this.textBox5.Text);
             DataRow row;
             try
             {
-                // An index past the last row throws, and the catch turns that into a message
-                // instead of a crash.
+                // Text that is no number from 0 to 255, or an index past the last row, throws, and
+                // the catch turns that into a message instead of a crash.
+                num = Convert.ToByte(this.textBox5.Text);
                 row = this.MyInfoTable2.Rows[num];
             }
             catch (Exception)
@@ -86,7 +84,8 @@ namespace WindowsApplication2
                             break;
                         }
                     }
-                    if (cYearlySwitchPoint.spFunction == num1)
+                    // With no match num1 ends at 5, which is no day type code.
+                    if (num1 <= 4 && cYearlySwitchPoint.spFunction == num1)
                     {
                         flag1 = true;
                     }
@@ -98,7 +97,7 @@ namespace WindowsApplication2
                 if (!flag1)
                 {
                     // Season names map to codes 5 to 9 through OldSeasonsNames[num1 - 5], so the
-                    // loop reads OldSeasonsNames[0..4].
+                    // loop reads OldSeasonsNames[0..4]. With no match num1 ends at 10.
                     num1 = 5;
                     while (num1 <= 9)
                     {
@@ -111,7 +110,7 @@ namespace WindowsApplication2
                             break;
                         }
                     }
-                    if (cYearlySwitchPoint.spFunction != num1)
+                    if (num1 > 9 || cYearlySwitchPoint.spFunction != num1)
                     {
                         flag1 = false;
                         // No function match means this entry differs, so the loop moves on to the
@@ -198,10 +197,10 @@ namespace WindowsApplication2
                 MessageBox.Show(this.comboBox1.Items[16].ToString());
                 return;
             }
-            num = Convert.ToByte(this.textBox6.Text);
             DataRow row;
             try
             {
+                num = Convert.ToByte(this.textBox6.Text);
                 row = this.MyInfoTable3.Rows[num];
             }
             catch (Exception)
@@ -247,7 +246,7 @@ namespace WindowsApplication2
                             break;
                         }
                     }
-                    if (cNonRepeatingSwitchPoint.spFunction == num2)
+                    if (num2 <= 4 && cNonRepeatingSwitchPoint.spFunction == num2)
                     {
                         flag1 = true;
                     }
@@ -270,7 +269,7 @@ namespace WindowsApplication2
                             break;
                         }
                     }
-                    if (cNonRepeatingSwitchPoint.spFunction != num2)
+                    if (num2 > 9 || cNonRepeatingSwitchPoint.spFunction != num2)
                     {
                         flag1 = false;
                         continue;
@@ -690,10 +689,10 @@ namespace WindowsApplication2
                         MessageBox.Show(this.comboBox1.Items[16].ToString());
                         return;
                     }
-                    num4 = Convert.ToByte(this.textBox4.Text);
                     DataRow row;
                     try
                     {
+                        num4 = Convert.ToByte(this.textBox4.Text);
                         row = this.MyInfoTable.Rows[num4];
                     }
                     catch (Exception)
@@ -767,6 +766,17 @@ namespace WindowsApplication2
         }
 
         /// <summary>
+        /// True when the row's function column holds the day type or season form that the yearly
+        /// and one-off grids show for function while YSPFunctions has no name for it.
+        /// </summary>
+        private bool ShowsFunction(DataRow row, byte function)
+        {
+            if (function < 1 || function > 8 || this.YSPFunctions[function] != "")
+                return false;
+            return row[this.comboBox1.Items[7].ToString()].ToString() == string.Concat(this.comboBox1.Items[12], " ", function <= 4 ? this.OldDayTypesNames[function - 1] : this.OldSeasonsNames[function - 5]);
+        }
+
+        /// <summary>
         /// Replaces the yearly switch point at the grid row in textBox5 with one built from month,
         /// day, day of week and the function radio buttons.
         /// </summary>
@@ -784,9 +794,7 @@ namespace WindowsApplication2
             {
                 if (this.comboBoxYSPDoW.Text == "")
                 {
-                    // An empty day of week shows the same message, Items[28], as an empty day
-                    // number.
-                    MessageBox.Show(this.comboBox1.Items[28].ToString());
+                    MessageBox.Show(this.comboBox1.Items[29].ToString());
                 }
                 else
                 {
@@ -884,10 +892,10 @@ namespace WindowsApplication2
                         MessageBox.Show(this.comboBox1.Items[16].ToString());
                         return;
                     }
-                    num2 = Convert.ToByte(this.textBox5.Text);
                     DataRow row;
                     try
                     {
+                        num2 = Convert.ToByte(this.textBox5.Text);
                         row = this.MyInfoTable2.Rows[num2];
                     }
                     catch (Exception)
@@ -901,13 +909,13 @@ namespace WindowsApplication2
                     {
                         cYearlySwitchPoint1 = this.mio.getYearlySwitchpoint(Convert.ToByte(num2));
                         num1 = 1;
-                        // Only the YSPFunctions names are matched here, not the day type or season
-                        // forms that the remove handler also accepts.
+                        // The YSPFunctions names are matched here; a point whose function has no
+                        // such name is matched by the form the grid shows for it.
                         while ((((int)num1 <= 10) && (row[this.comboBox1.Items[7].ToString()].ToString() != this.YSPFunctions[num1])))
                         {
                             num1 = (byte)(num1 + 1);
                         }
-                        if ((cYearlySwitchPoint1.spFunction != num1))
+                        if ((cYearlySwitchPoint1.spFunction != num1) && !this.ShowsFunction(row, cYearlySwitchPoint1.spFunction))
                         {
                             flag1 = false;
 
@@ -1074,10 +1082,10 @@ namespace WindowsApplication2
                             MessageBox.Show(this.comboBox1.Items[16].ToString());
                             return;
                         }
-                        num1 = Convert.ToByte(this.textBox6.Text);
                         DataRow row;
                         try
                         {
+                            num1 = Convert.ToByte(this.textBox6.Text);
                             row = this.MyInfoTable3.Rows[num1];
                         }
                         catch (Exception)
@@ -1102,7 +1110,7 @@ namespace WindowsApplication2
                                     break;
                                 }
                             }
-                            if (cNonRepeatingSwitchPoint1.spFunction != num2)
+                            if (cNonRepeatingSwitchPoint1.spFunction != num2 && !this.ShowsFunction(row, cNonRepeatingSwitchPoint1.spFunction))
                             {
                                 flag1 = false;
                             }

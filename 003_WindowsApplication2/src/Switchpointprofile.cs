@@ -194,11 +194,12 @@ namespace WindowsApplication2
 			System.IO.FileInfo fi = new System.IO.FileInfo(newfilename);
 			System.IO.StreamWriter sw = fi.CreateText();
 			string str = null;
-			// The header is copied line by line up to and including the line "???". The new file
-			// keeps that marker line before the interval block.
+			// The header is copied line by line up to and including the line "???", or to the end
+			// of a file without it. The new file keeps that marker line before the interval block.
 			while (str != "???")
 			{
 				str = sr.ReadLine();
+				if (str == null) break;
 				sw.WriteLine(str);
 			}
 			sr.Close();
@@ -230,17 +231,19 @@ namespace WindowsApplication2
 			
 			System.IO.StreamReader sr = System.IO.File.OpenText(filename);
 			string str="";
-			// The loop ends at the break when the "intervals data begin:" line is read. That line
-			// and everything after it is dropped, so only the header is kept. The header must fit
-			// in the 500 slots of arr.
+			// The loop ends at the break when the "intervals data begin:" line or the end of the
+			// file is read. That line and everything after it is dropped, so only the header is
+			// kept, less the blank line that an earlier save put before the block. The header must
+			// fit in the 500 slots of arr.
 			while ((str != "intervals data begin") )
 			{
 				str = sr.ReadLine();
-				if (str == "intervals data begin:") break;
+				if (str == "intervals data begin:" || str == null) break;
 				arr[i]=str;
 				i++;
 			}
 			sr.Close();
+			if (i > 0 && arr[i-1] == "") i--;
 
 			System.IO.FileInfo fi = new System.IO.FileInfo(filename);
 			// CreateText truncates the file that was just read. This is why the header is read
@@ -313,7 +316,7 @@ namespace WindowsApplication2
 				while ((str != "intervals data end:") )
 				{
 					str = sr.ReadLine();
-					if (str == "intervals data end:") { break; }
+					if (str == "intervals data end:" || str == null) { break; }
 					// arr has 300 slots, so the block may hold at most 300 values.
 					arr[i] = Convert.ToByte(str);
 					i++;

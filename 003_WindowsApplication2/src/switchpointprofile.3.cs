@@ -136,7 +136,7 @@ namespace WindowsApplication2
 			
 			// i becomes the number of entries before the first null in ConfigurationArray. Only
 			// when that is 0 is the profile read from the file, and then i counts the lines read,
-			// including the closing "???". Otherwise the loaded array is reused, and i limits the
+			// including the closing "???" (all of them in a file without it). Otherwise the loaded array is reused, and i limits the
 			// scan to its non-null entries.
 			for (i=0;i<ConfigurationArray.Length;i++)
 			{
@@ -155,6 +155,7 @@ namespace WindowsApplication2
 									while (input != "???")
 									{
 										input = sr.ReadLine();
+										if (input == null) break;
 										ProFileData[i]=input;
 										i++;
 									}
@@ -469,7 +470,7 @@ namespace WindowsApplication2
 				comboBoxInfoDoW.Text=comboBoxInfoDoW.Items[0].ToString();
 
 				comboBoxInfoYear.Text=comboBoxInfoYear.Items[0].ToString();
-				comboBoxInfoMonth_.Text=comboBoxInfoMonth.Items[0].ToString();
+				comboBoxInfoMonth_.Text=comboBoxInfoMonth_.Items[0].ToString();
 				comboBoxInfoDayNumber.Text=comboBoxInfoDayNumber.Items[0].ToString();
 				
                 RefreshDSPGridData();

@@ -361,6 +361,14 @@ namespace MeterControlLibrary
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                penBorder.Dispose();
+                foreach (Brush b in new Brush[] { bgBrush, brushDefault, brushRelay1On, brushRelay1Off, brushRelay2On, brushRelay2Off, brushHour })
+                    b.Dispose();
+                foreach (Brush b in brushTariff)
+                    b.Dispose();
+            }
             base.Dispose(disposing);
         }
 

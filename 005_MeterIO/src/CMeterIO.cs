@@ -871,6 +871,7 @@ namespace MeterIO
 				if (low == 0x00 && hi == 0x00)
 					break;
 				md.mDSPList.Add(low, hi);                
+				md.Size += 2;
 			}
 
 			clearYearlySwitchpoints();
@@ -883,6 +884,7 @@ namespace MeterIO
 				if (low == 0x00 && hi == 0x00)
 					break;
 				md.mYSPList.Add(low, hi);                
+				md.Size += 2;
 			}
 
 			clearNonRepeatingSwitchpoints();
@@ -1076,6 +1078,7 @@ namespace MeterIO
 				if (low == 0xFF && hi == 0xFF)
 					break;
 				md.mDSPList.Add(low, hi);                
+				md.Size += 2;
 			}
 
 			clearYearlySwitchpoints();
@@ -1090,6 +1093,7 @@ namespace MeterIO
 				if (low == 0xFF && hi == 0xFF)
 					break;
 				md.mYSPList.Add(low, hi);                
+				md.Size += 2;
 			}
 
 			clearNonRepeatingSwitchpoints();

@@ -53,11 +53,11 @@ namespace AxTariffComDevice
 			return 0;
 		}
 
-		// The meter clock as ddMMyyHH:mm:ss, or the code as text when the port is not open.
+		// The meter clock as ddMMyyHHmmss, or the code as text when the port is not open.
 		public string readDateTime()
 		{
 			if(!PortOpen()) return "-1";
-			return (DateTime.Now + clockOffset).ToString("ddMMyyHH:mm:ss", CultureInfo.InvariantCulture);
+			return (DateTime.Now + clockOffset).ToString("ddMMyyHHmmss", CultureInfo.InvariantCulture);
 		}
 
 		public short SetIntervals(ref Array tariffData, ref int tariffLen, ref object Address)
