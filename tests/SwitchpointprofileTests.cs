@@ -125,7 +125,7 @@ public class SwitchpointprofileTests : IDisposable
 
 	string Msg(int i) { return C<ComboBox>("comboBox1").Items[i].ToString(); }
 
-	// Save... over an existing file: the file dialog asks whether to replace it, and Yes is pressed.
+	// Save... over an existing file: the file dialog asks whether to overwrite it, and OK is pressed.
 	static Func<Form, bool> Replace(string path)
 	{
 		Func<Form, bool> save = Dialogs.FileDialog(path);
@@ -133,7 +133,7 @@ public class SwitchpointprofileTests : IDisposable
 		{
 			if (save(d)) return true;
 			if (d.GetType().Name != "MessageBoxForm") return false;
-			d.DialogResult = DialogResult.Yes;
+			d.DialogResult = DialogResult.OK;
 			return true;
 		};
 	}

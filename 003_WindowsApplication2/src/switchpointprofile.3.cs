@@ -136,8 +136,8 @@ namespace WindowsApplication2
 			
 			// i becomes the number of entries before the first null in ConfigurationArray. Only
 			// when that is 0 is the profile read from the file, and then i counts the lines read,
-			// including the closing "???" (all of them in a file without it). Otherwise the loaded array is reused, and i limits the
-			// scan to its non-null entries.
+			// including the closing "???" (all of them in a file without it). Otherwise the
+			// loaded array is reused, and i limits the scan to its non-null entries.
 			for (i=0;i<ConfigurationArray.Length;i++)
 			{
 					if(ConfigurationArray[i]==null)
