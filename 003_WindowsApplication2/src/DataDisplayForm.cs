@@ -607,7 +607,7 @@ namespace WindowsApplication2
 					lines[5]= str;
 					FileInfo f = new FileInfo("settings.txt");
 					StreamWriter writer1=f.CreateText();
-					for (j=0;j<=i; j++)
+					for (j=0;j<i; j++)
 						writer1.WriteLine(lines[j]);
 					writer1.Close();
 					return true;
