@@ -2,7 +2,7 @@
 // ActiveX control, which talks to a tariff meter over a serial port; neither the control nor a
 // meter is to be had here. This one class stands in for both: it keeps the meter's clock, switch
 // program and password in memory and has only the members the program calls, with the
-// wrapper's signatures (see TariffComClass in 001_TariffComDevice).
+// wrapper's signatures (see TariffComClass in TariffComDevice).
 // Return codes: 0 success, -1 port could not be opened (CommPort empty), -2 no valid response
 // (a date/time string or password the meter cannot read), -3 no valid length of tariff data,
 // -4 access denied (no correct password given), -5 wrong password.
