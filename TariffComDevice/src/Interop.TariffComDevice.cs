@@ -24,30 +24,30 @@ namespace TariffComDevice
         
         private void Init()
         {
-            UCOMIConnectionPoint ucomiConnectionPoint = (UCOMIConnectionPoint) null;
+            UCOMIConnectionPoint ucomiConnectionPoint = null;
             Guid iid = new Guid(new byte[16]
              {
-               (byte) 65,
-               (byte) 34,
-               (byte) 97,
-               (byte) 136,
-               (byte) 241,
-               (byte) 224,
-               (byte) 168,
-               (byte) 79,
-               (byte) 177,
-               (byte) 171,
-               (byte) 131,
-               (byte) 158,
-               (byte) 249,
-               (byte) 217,
-               (byte) 226,
-               (byte) 133
+               65,
+               34,
+               97,
+               136,
+               241,
+               224,
+               168,
+               79,
+               177,
+               171,
+               131,
+               158,
+               249,
+               217,
+               226,
+               133
              });
             // An unknown iid leaves ucomiConnectionPoint unset or raises a COM exception,
             // depending on the container.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref iid, out ucomiConnectionPoint);
-            this.m_ConnectionPoint = (UCOMIConnectionPoint) ucomiConnectionPoint;
+            this.m_ConnectionPoint = ucomiConnectionPoint;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -69,8 +69,8 @@ namespace TariffComDevice
     /// </summary>
     [Guid("CF1E5478-95E0-441C-86E9-4730100F1D74")]
     [ComSourceInterfaces("TariffComDevice.__TariffCom\0\0")]
-    [ClassInterface((short) 0)]
-    [TypeLibType((short) 32)]
+    [ClassInterface(ClassInterfaceType.None)]
+    [TypeLibType(TypeLibTypeFlags.FControl)]
     [ComImport]
     public class TariffComClass : _TariffCom, TariffCom, __TariffCom_Event
     {
