@@ -249,10 +249,6 @@ namespace MeterControlLibrary
             /// </summary>
             public int GetIndex(TimeSpan time, byte function)
             {
-                Switchpoint sp0 = new Switchpoint();
-                sp0.time = time;
-                sp0.function = function;
-
                 int i = 0;
 
                 if (function >= 1 && function <= 4)
