@@ -93,7 +93,7 @@ public class ConfigurationFormTests : IDisposable
 		Assert.Equal(new[] { "Weekend", "Workday", "2", "ON", "ON", "05", "04" },
 			new[] { "Default Monday1 state:", "Default Monday2 state:", "Default Tariff state:", "Default Relay1 state:", "Default Winter/Summer state:", "dstEnterHour:", "dstExitHour:" }.Select(value));
 		CMeterIO mio = Get<CMeterIO>(main, "mio");
-		Assert.Equal(new byte[] { 1, 0, 0, 1 }, new[] { mio.getDateType(0, 0), mio.getDateType(0, 1), mio.getDateType(2, 0), mio.getDateType(6, 1) });
+		Assert.Equal(new byte[] { 1, 0, 0, 1 }, new[] { mio.getDayType(0, 0), mio.getDayType(0, 1), mio.getDayType(2, 0), mio.getDayType(6, 1) });
 		Assert.Equal(new byte[] { 1, 1, 0 }, new byte[] { 0, 1, 2 }.Select(p => mio.getDefaultState(p)));
 		Assert.Equal(5, mio.GetDayLingtSavingTimeEnterHour());
 		Assert.Equal(4, mio.GetDayLingtSavingTimeExitHour());

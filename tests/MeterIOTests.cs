@@ -122,10 +122,10 @@ public class MeterIOTests
 	{
 		var io = new CMeterIO();
 		Assert.True(io.setDayType(6, 1, 2, 3, 0));
-		Assert.Equal(new byte[] { 1, 2, 3, 0 }, Enumerable.Range(0, 4).Select(s => io.getDateType(6, (byte)s)));
+		Assert.Equal(new byte[] { 1, 2, 3, 0 }, Enumerable.Range(0, 4).Select(s => io.getDayType(6, (byte)s)));
 		Assert.Equal(0x39, io.GetIntervalsArray()[6]);
-		Assert.Equal(0xFF, io.getDateType(7, 0));
-		Assert.Equal(0xFF, io.getDateType(0, 4));
+		Assert.Equal(0xFF, io.getDayType(7, 0));
+		Assert.Equal(0xFF, io.getDayType(0, 4));
 		Assert.False(io.setDayType(7, 0, 0, 0, 0));
 		Assert.False(io.setDayType(0, 4, 0, 0, 0));
 		Assert.False(io.setDayType(0, 0, 0, 0, 4));
@@ -164,7 +164,7 @@ public class MeterIOTests
 		Assert.Equal(Points(io), Points(copy));
 		Assert.Equal(image, copy.GetIntervalsArray());
 		Assert.Equal(io.getDataSize(), copy.getDataSize());
-		Assert.Equal(3, copy.getDateType(0, 2));
+		Assert.Equal(3, copy.getDayType(0, 2));
 		Assert.Equal(4, copy.GetDayLingtSavingTimeExitHour());
 	}
 

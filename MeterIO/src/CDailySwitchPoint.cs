@@ -37,11 +37,9 @@ namespace MeterIO
             {
                 if ((value >= 0x00) && (value <= 0x17))
                 {
-                    byte nByte = (byte)value;
-
                     // Clear only the hour bits so that quarter and day type survive.
                     mData[0] &= (0xE0);
-                    mData[0] |= nByte;
+                    mData[0] |= value;
                 }
             }
         }
@@ -61,7 +59,7 @@ namespace MeterIO
             {
                 if ((value >= 0x00) && (value <= 0x03))
                 {
-                    byte nByte = (byte)value;
+                    byte nByte = value;
 
                     nByte <<= 5;
 
@@ -92,8 +90,8 @@ namespace MeterIO
                 if ((value >= 0x00) && (value <= 0x03))
                 {
                     // The byte cast drops everything but the value's low bit.
-                    byte loByte = (byte)((byte)value << 7);
-                    byte hiByte = (byte)((byte)value >> 1);
+                    byte loByte = (byte)(value << 7);
+                    byte hiByte = (byte)(value >> 1);
 
                     mData[0] &= (0x7F);
                     mData[1] &= (0xFE);
@@ -116,7 +114,7 @@ namespace MeterIO
             {
                 if ((value >= 0x00) && (value <= 0x03))
                 {
-                    byte hiByte = (byte)((byte)value << 1);
+                    byte hiByte = (byte)(value << 1);
 
                     mData[1] &= (0xF9);
                     mData[1] |= hiByte;
@@ -142,7 +140,7 @@ namespace MeterIO
             {
                 if ((value >= 0x01) && (value <= 0x08))
                 {
-                    byte hiByte = (byte)value;
+                    byte hiByte = value;
 
                     hiByte <<= 3;
 

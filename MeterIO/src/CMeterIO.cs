@@ -47,7 +47,7 @@ namespace MeterIO
 			public CMeterData()
 			{
 				mDayType = new byte[7];
-				mDefaultState = new byte();
+				mDefaultState = 0;
 				mReserved = new byte[36];
 				mDayLingtSavingTimeEnterHour = 2;
 				mDayLingtSavingTimeExitHour = 3;
@@ -501,7 +501,7 @@ namespace MeterIO
 			return true;
 		}
 		//функция определяет тип дня для заданного сезона 
-		public byte getDateType(byte DayNumber, byte Season)
+		public byte getDayType(byte DayNumber, byte Season)
 		{
 			if (DayNumber > 6 || DayNumber < 0)
 				return 0xFF;
@@ -541,7 +541,7 @@ namespace MeterIO
 
 			md.mDefaultState = DTariff;
 			//log
-			history.LogChangedDefaultState(getDefaultState(0), getDefaultState(1), getDefaultState(2));
+			history.LogChangedDefaultState(getDefaultState((byte)FieldType.Tarif), getDefaultState((byte)FieldType.Relay1), getDefaultState((byte)FieldType.Relay2));
 			return true;
 		}
 		//функция вовращает значение выбраного параметра по умоляанию
@@ -555,16 +555,16 @@ namespace MeterIO
 			byte temp = md.mDefaultState;
 			switch(PropertyIndex)
 			{
-				case 0:
+				case (byte)FieldType.Tarif:
 					// Bits 0-1 hold the tariff, bit 2 relay 1 and bit 3 relay 2, matching the
 					// packing in setDefaultState.
 					temp &= 0x03;
 					return temp;
-				case 1:
+				case (byte)FieldType.Relay1:
 					temp = (byte)(temp >> 2);
 					temp &= 0x01;
 					return temp;
-				case 2:
+				case (byte)FieldType.Relay2:
 					temp = (byte) (temp >> 3);
 					temp &= 0x01; 
 					return temp;
@@ -889,7 +889,7 @@ namespace MeterIO
 
 			clearNonRepeatingSwitchpoints();
 			byte med = 0;
-			// Only 0xFF or 0x00 pairs end the pair sections here; the trailing entries are taken
+			// Only 0x00 0x00 pairs end the pair sections here; the trailing entries are taken
 			// in groups of 3 while they lie within the file length.
 			while(i < length && i + 3 <= data.Length)
 			{
@@ -901,7 +901,7 @@ namespace MeterIO
             
 			// For a file written by SaveIntervalsDataToFile this equals the saved Size, since both
 			// count 46 header bytes plus both terminators.
-			md.Size = (ushort)i;
+			md.Size = i;
 			return true;
 		}
 

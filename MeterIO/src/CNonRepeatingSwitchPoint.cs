@@ -36,10 +36,8 @@ namespace MeterIO
             {
                 if ((value >= 0x00) && (value <= 0x63))
                 {
-                    byte loByte = (byte)value;
-
                     mData[0] &= (0x80);
-                    mData[0] |= loByte;
+                    mData[0] |= value;
                 }
             }
         }
@@ -64,8 +62,8 @@ namespace MeterIO
             {
                 if ((value >= 0x01) && (value <= 0x0C))
                 {
-                    byte loByte = (byte)((byte)value << 7);
-                    byte hiByte = (byte)((byte)value >> 1);
+                    byte loByte = (byte)(value << 7);
+                    byte hiByte = (byte)(value >> 1);
 
                     mData[0] &= (0x7F);
                     mData[1] &= (0xF8);
@@ -92,7 +90,7 @@ namespace MeterIO
                 // month bits.
                 if ((value >= 0x01) && (value <= 0x1F))
                 {
-                    byte hiByte = (byte)((byte)value << 3);
+                    byte hiByte = (byte)(value << 3);
 
                     mData[1] &= (0x07);
                     mData[1] |= hiByte;
@@ -112,10 +110,8 @@ namespace MeterIO
             {
                 if ((value >= 0x01) && (value <= 0x0A))
                 {
-                    byte hiByte = (byte)value;
-
                     mData[2] &= (0xF0);
-                    mData[2] |= hiByte;
+                    mData[2] |= value;
                 }
             }
         }

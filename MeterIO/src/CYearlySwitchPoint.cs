@@ -41,8 +41,8 @@ namespace MeterIO
             {
                 if ((value >= 0x00) && (value <= 0x1F))
                 {
-                    byte loByte = (byte)((byte)value << 4);
-                    byte hiByte = (byte)((byte)value >> 4);
+                    byte loByte = (byte)(value << 4);
+                    byte hiByte = (byte)(value >> 4);
 
                     mData[0] &= (0x0F);
                     // Only bit 0 is cleared, because day of week and function share byte 1.
@@ -67,10 +67,8 @@ namespace MeterIO
                 // Accepts 0 to 12, so 0 can be stored as a month.
                 if ((value >= 0x00) && (value <= 0x0C))
                 {
-                    byte loByte = (byte)value;
-
                     mData[0] &= (0xF0);
-                    mData[0] |= loByte;
+                    mData[0] |= value;
                 }
             }
         }
@@ -87,7 +85,7 @@ namespace MeterIO
             {
                 if ((value >= 0x00) && (value <= 0x07))
                 {
-                    byte hiByte = (byte)((byte)value << 1);
+                    byte hiByte = (byte)(value << 1);
 
                     mData[1] &= (0xF1);
                     mData[1] |= hiByte;
@@ -111,7 +109,7 @@ namespace MeterIO
                 // Only 1 to 10 is accepted. 0x0F keeps the day bit and day of week.
                 if ((value >= 0x01) && (value <= 0x0A))
                 {
-                    byte hiByte = (byte)value;
+                    byte hiByte = value;
 
                     hiByte <<= 4;
 
