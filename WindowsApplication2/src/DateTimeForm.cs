@@ -604,36 +604,32 @@ namespace WindowsApplication2
 		{
 			int i;
 
-			string[] strSplitResult;
+			string[] lines;
 
 			i=0;
 
-			string lang;
-
-			strSplitResult=new string[256];
+			lines=new string[256];
 
 			try
 			{
-				StreamReader d = File.OpenText("settings.txt");
+				StreamReader sr = File.OpenText("settings.txt");
 
-				string d2 = null;
+				string lineStr = null;
 
-				while(d2 != "???")
+				while(lineStr != "???")
 				{
-					d2 = d.ReadLine();
+					lineStr = sr.ReadLine();
 
-					strSplitResult[i] = d2;
+					lines[i] = lineStr;
 
 					i++;
 				}
 
-				d.Close();
+				sr.Close();
 
 				// The language name is taken from the second line of the file. Reading stops at
 				// the line "???".
-				lang = strSplitResult[1];
-
-				return lang;
+				return lines[1];
 			}
 			catch(FileNotFoundException)
 			{
@@ -650,12 +646,6 @@ namespace WindowsApplication2
 				string[] strResult=new string[3]{"","",""};
 				string Res="";
 		
-                strResult[0]="";
-				
-				strResult[1]="";
-				
-				strResult[2]="";
-
 			    /*---------------------------------------------------------------------*/
 				InformationForm InFrm=new InformationForm();
 				
@@ -865,11 +855,7 @@ namespace WindowsApplication2
 					SetTime=SetTime+dt.Second.ToString();
 				}
 
-				SetTime+="";
-
-				object DateMode=new object();
-
-				DateMode=254;//запись даты 
+				object Address=254;
 
 				int Answer=0;
 
@@ -880,7 +866,7 @@ namespace WindowsApplication2
 				try
 				{
 				
-				Answer=axTariffCom2.SetDateTime(ref sDateTime,ref DateMode); 
+				Answer=axTariffCom2.SetDateTime(ref sDateTime,ref Address); 
 
 				// Only 0 and -1 to -3 are handled. Any other value shows nothing and goes on to
 				// the read-back.
@@ -959,7 +945,7 @@ namespace WindowsApplication2
 				textBox3.Text=dd.Month.ToString();
 				
 				// The month goes from 1 to 12, so Month-1 indexes the twelve names in comboBox1.
-				textBox5.Text=comboBox1.Items[Convert.ToByte(dd.Month-1)].ToString();
+				textBox5.Text=comboBox1.Items[dd.Month-1].ToString();
 				
 				//year
 				textBox4.Text=dd.Year.ToString();
