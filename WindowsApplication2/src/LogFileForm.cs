@@ -277,7 +277,7 @@ public class LogFileForm : System.Windows.Forms.Form
         /// The menu item stays disabled while this form is open, and Closed re-enables it. So that
         /// item opens only one log window at a time.
         /// </summary>
-        public void SetMainButton(ref MenuItem mi)
+        public void SetMainMenuItem(ref MenuItem mi)
         {
             MI = mi;
             mi.Enabled = false;
@@ -312,8 +312,7 @@ public class LogFileForm : System.Windows.Forms.Form
             {
                 FileStream fs=new FileStream("./etc/logfile.dat",FileMode.Create,FileAccess.Write);
                 BinaryWriter MyBinWcr = new BinaryWriter (fs);
-                byte b =new byte();
-                b=1;
+                byte b=1;
                 // "-" fills the number field of entries that this form writes itself.
                 string num="-";
                 string date=DateTime.Now.ToString();
@@ -354,7 +353,7 @@ public class LogFileForm : System.Windows.Forms.Form
                 }
                 catch (EndOfStreamException ex) 
                 {
-                    MessageBox.Show(ex.Message.ToString());
+                    MessageBox.Show(ex.Message);
                 }
                 finally
                 {
@@ -367,7 +366,7 @@ public class LogFileForm : System.Windows.Forms.Form
             }
         }
 
-        public void MakeTableDSP()
+        public void MakeLogTable()
         {
             DataColumn MyCol = new DataColumn();
 
@@ -408,8 +407,8 @@ public class LogFileForm : System.Windows.Forms.Form
         {
 
             // The columns must exist before LogFileOpen fills rows by column name. Calling
-            // MakeTableDSP a second time would add duplicate column names and throw.
-            MakeTableDSP();
+            // MakeLogTable a second time would add duplicate column names and throw.
+            MakeLogTable();
 
             if(this.LoggingCheck())
                 this.checkBox1.Checked=true;
@@ -440,8 +439,7 @@ public class LogFileForm : System.Windows.Forms.Form
             BinaryWriter MyBinWcr = new BinaryWriter (fs);
             if(!checkBox1.Checked)
             {
-                byte b =new byte();
-                b=0;
+                byte b=0;
                 string num="-";
                 string date=DateTime.Now.ToString();
                 string kind=comboBox1.Items[81].ToString();
@@ -452,8 +450,7 @@ public class LogFileForm : System.Windows.Forms.Form
             }
             if(checkBox1.Checked)
             {
-                byte b =new byte();
-                b=1;
+                byte b=1;
                 string num="-";
                 string date=DateTime.Now.ToString();
                 string kind=comboBox1.Items[80].ToString();
@@ -496,8 +493,7 @@ public class LogFileForm : System.Windows.Forms.Form
                 BinaryWriter MyBinWcr = new BinaryWriter (fs);
                 if(!checkBox1.Checked)
                 {
-                    byte b =new byte();
-                    b=0;
+                    byte b=0;
                     string num="-";
                     string date=DateTime.Now.ToString();
                     string kind=comboBox1.Items[81].ToString();
@@ -508,8 +504,7 @@ public class LogFileForm : System.Windows.Forms.Form
                 }
                 if(checkBox1.Checked)
                 {
-                    byte b =new byte();
-                    b=1;
+                    byte b=1;
                     string num="-";
                     string date=DateTime.Now.ToString();
                     string kind=comboBox1.Items[80].ToString();
@@ -530,8 +525,7 @@ public class LogFileForm : System.Windows.Forms.Form
                     // Only byte 0 is rewritten here, so earlier entries survive a switch.
                     // FileMode.Open keeps the file's existing length.
                     MyBinWcr.Seek(0,SeekOrigin.Begin);
-                    byte b =new byte();
-                    b=0;
+                    byte b=0;
                     MyBinWcr.Write(b);
                     string num="-";
                     string date=DateTime.Now.ToString();
@@ -546,8 +540,7 @@ public class LogFileForm : System.Windows.Forms.Form
                 if(checkBox1.Checked)
                 {
                     MyBinWcr.Seek(0,SeekOrigin.Begin);
-                    byte b =new byte();
-                    b=1;
+                    byte b=1;
                     MyBinWcr.Write(b);
                     string num="-";
                     string date=DateTime.Now.ToString();

@@ -328,7 +328,7 @@ namespace WindowsApplication2
 		private void menuItem7_Click(object sender, System.EventArgs e)
 		{
 			LogFileForm f=new LogFileForm();
-			f.SetMainButton(ref menuItem7);
+			f.SetMainMenuItem(ref menuItem7);
 			f.Show();
 		}
 
