@@ -25,7 +25,7 @@ namespace WindowsApplication2
 		private int ActionNumber=0;
 		private Array TariffData;
 		private int[] Limit;
-		private string[] Buffer;
+		private string[] Passwords;
 		private string[] DateStr;
 		private bool Success=false;
 
@@ -296,11 +296,11 @@ namespace WindowsApplication2
 		}
 
 		/// <summary>
-		/// buffer holds the old password, the new one and its confirmation.
+		/// passwords holds the old password, the new one and its confirmation.
 		/// </summary>
-		public void SetTariffDataRef(ref string[] buffer)
+		public void SetPasswords(ref string[] passwords)
 		{
-			Buffer=buffer;
+			Passwords=passwords;
 		}
 
 		public void SetDateStr(ref string[] str)
@@ -373,17 +373,17 @@ namespace WindowsApplication2
 					break;
 				case 5:
 					string text;
-					if(Buffer[1]!=Buffer[2])
+					if(Passwords[1]!=Passwords[2])
 					{
 						text=comboBox1.Items[145].ToString();
 						Answer=-6;
 					}
 					else
 					{
-						Answer=axTariffCom2.givePassword(ref Buffer[0],ref Address);
+						Answer=axTariffCom2.givePassword(ref Passwords[0],ref Address);
 						if(Answer==0)
 						{
-							Answer=axTariffCom2.ChangePassword(ref Buffer[1],ref Address);
+							Answer=axTariffCom2.ChangePassword(ref Passwords[1],ref Address);
 						}
 						text=Answer==0 ? comboBox1.Items[142].ToString() : ErrorText(Answer,144);
 					}

@@ -522,7 +522,7 @@ namespace WindowsApplication2
             f2.label1.Text = comboBox6.Items[68].ToString(); //Command to meter
 
 			f2.SetTariffCommDevice(ref axTariffCom2);
-			f2.SetTariffDataRef(ref buffer);
+			f2.SetPasswords(ref buffer);
 			f2.SetActionNumber(5); // Command for chaning Password
 
 			f2.ShowDialog();
