@@ -31,7 +31,7 @@ namespace WindowsApplication2
                 // The template is opened by a relative name, so it is looked up in the current
                 // working directory. If it is absent, File.OpenText throws FileNotFoundException,
                 // which the catch at the end swallows.
-                StreamReader file_1 = File.OpenText("tagnames.xxx");
+                StreamReader reader = File.OpenText("tagnames.xxx");
                 string lin = null;
 
                 // Read array of tag names
@@ -40,7 +40,7 @@ namespace WindowsApplication2
                     // Reading stops only after a line equal to "???" has been read and stored, so
                     // the sentinel itself sits in StrArray. If the template ends without the
                     // sentinel, ReadLine returns null and the loop keeps going.
-                    lin = file_1.ReadLine();
+                    lin = reader.ReadLine();
                     // Template lines fill slots 0, 2, 4, and so on. A template of 3 labels plus
                     // "???" fills slots 0, 2, 4 and 6, which leaves ji at 8.
                     StrArray[ji] = lin;
@@ -50,7 +50,7 @@ namespace WindowsApplication2
                 }
                 // The template reader is closed before the output file is created. This holds even
                 // when filename names the same path.
-                file_1.Close();
+                reader.Close();
 
                 // write array file
                 FileInfo t = new FileInfo(filename);
@@ -966,11 +966,10 @@ namespace WindowsApplication2
                 CopyConfigurationToMio();
                 int i = 0;
 
-                // The buffer allocated here is replaced by the array returned on the next line.
+                // The array is the one mio returns; no buffer is allocated for it here.
                 // The loop bound still comes from getDataSize, so the returned array must hold at
                 // least that many bytes or the indexing throws.
-                byte[] bString_1 = new byte[(int)mio.getDataSize()];
-                bString_1 = mio.GetIntervalsArray();
+                byte[] intervals = mio.GetIntervalsArray();
 
                 // The begin and end marker lines bracket the interval bytes, so they can be found
                 // after the variable-length settings block.
@@ -981,7 +980,7 @@ namespace WindowsApplication2
                 {
                     // Each byte is written as a decimal number from 0 to 255, one per line. For
                     // example, a byte 0x1E is written as the line "30".
-                    w.WriteLine((int)bString_1[i]);
+                    w.WriteLine(intervals[i]);
                 }
                 w.WriteLine("intervals data end:");
 
@@ -992,7 +991,7 @@ namespace WindowsApplication2
 
 
             }
-            catch (FileNotFoundException ex_1)
+            catch (FileNotFoundException)
             {
             }
 
