@@ -24,21 +24,21 @@ namespace WindowsApplication2
         
 			try
 			{
-				System.IO.StreamReader ConfigurationFile = System.IO.File.OpenText("tagnames.xxx");
+				System.IO.StreamReader reader = System.IO.File.OpenText("tagnames.xxx");
 				String oneLine=null;
 				// Reading stops only when a line equal to "???" is stored. ReadLine returns null
 				// at end of file, so a file without that line keeps the loop going until StrArray
 				// runs out of room.
 				while (oneLine!="???") 
 				{
-					oneLine = ConfigurationFile.ReadLine();
+					oneLine = reader.ReadLine();
 					StrArray[i] = oneLine;
 					// Steps by two so that each label leaves an empty odd slot for its value. A
 					// file of n label lines plus the "???" line leaves i at 2(n+1).
 					i=i+2; 
 				}
 
-				ConfigurationFile.Close();
+				reader.Close();
 				// The bound is <= i, so the scan also visits the slot two past the "???" marker.
 				// Every ++iter inside the loop moves past the value just written, so the next test
 				// (and the loop's own iter++) starts at the following label.
@@ -64,7 +64,7 @@ namespace WindowsApplication2
 						}
 						else
 						{
-							StrArray[++iter]=comboBoxSumHour.Text.ToString();
+							StrArray[++iter]=comboBoxSumHour.Text;
 						}
 
 					}
@@ -78,7 +78,7 @@ namespace WindowsApplication2
 						}
 						else
 						{
-							StrArray[++iter]=comboBoxWinHour.Text.ToString();
+							StrArray[++iter]=comboBoxWinHour.Text;
 						}
 					}
 					if(StrArray[iter]=="Tariff number:")
@@ -843,11 +843,10 @@ namespace WindowsApplication2
 				}
 				
 				int iiter = 0;
-				// The allocated buffer is replaced by the array GetIntervalsArray returns. The
+				// selArray is the array GetIntervalsArray returns, used as it is. The
 				// copy loop below is bounded by getDataSize, so the returned array must be at
 				// least that long.
-				byte [] selArray = new byte [mio.getDataSize()]; 
-				selArray = mio.GetIntervalsArray();
+				byte [] selArray = mio.GetIntervalsArray();
 				// Steps back one slot from i, which was left two past the "???" marker, so the
 				// interval block starts right after it. For example, with "???" at slot 10 and i
 				// at 12, the header goes to 11, the bytes to 12 onward, and the end marker to 12 +
