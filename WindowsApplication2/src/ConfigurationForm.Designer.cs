@@ -447,7 +447,7 @@ namespace WindowsApplication2
 			this.comboBoxSeasonNumber.Name = "comboBoxSeasonNumber";
 			this.comboBoxSeasonNumber.Size = new System.Drawing.Size(88, 21);
 			this.comboBoxSeasonNumber.TabIndex = 15;
-			this.comboBoxSeasonNumber.SelectedIndexChanged += new System.EventHandler(this.comboBox2_SelectedIndexChanged);
+			this.comboBoxSeasonNumber.SelectedIndexChanged += new System.EventHandler(this.comboBoxSeasonNumber_SelectedIndexChanged);
 			// 
 			// label3
 			// 

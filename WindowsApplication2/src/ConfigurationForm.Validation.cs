@@ -169,7 +169,7 @@ namespace WindowsApplication2
 			for (int i = 0; i<groupBox6.Controls.Count; i++)
 			{
 				if (groupBox6.Controls[i] is ComboBox && groupBox6.Controls[i].Visible &&
-					(groupBox6.Controls[i] as ComboBox).Text == string.Empty)
+					groupBox6.Controls[i].Text == string.Empty)
 				{
 					MessageBox.Show(comboBox6.Items[53].ToString());
 					return;
@@ -205,7 +205,7 @@ namespace WindowsApplication2
 		/// and hides the rest. Any other text changes nothing, so whatever was shown before stays
 		/// visible.
 		/// </summary>
-		private void comboBox2_SelectedIndexChanged(object sender, System.EventArgs e)
+		private void comboBoxSeasonNumber_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			//Seasons Visibility On and show 1
 			if(comboBoxSeasonNumber.Text == comboBox6.Items[36].ToString())
