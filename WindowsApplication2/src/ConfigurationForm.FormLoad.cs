@@ -33,9 +33,9 @@ namespace WindowsApplication2
 					notfoundconffile=true;
 					return;				
 				}
-				// When NewButtonClick1[0] is 1, nothing is loaded. Only the two relay defaults are
+				// When NewButtonClick[0] is 1, nothing is loaded. Only the two relay defaults are
 				// set, and DSTDataLoad is skipped.
-				if (NewButtonClick1[0] == 1)
+				if (NewButtonClick[0] == 1)
 				{
 					comboBox3.Text="OFF"; //Default Relay1 state
 					comboBox5.Text="OFF";	// Default Relay2 state

@@ -11,7 +11,7 @@ namespace WindowsApplication2
 		private MeterIO.CMeterIO RezervMio = new MeterIO.CMeterIO();//конфигурация главного окна
 		private string[] StrArray = new string[600];
 		private string[] RezervStrArray = new string[600];//массив конфигурации главного окна
-		private byte[] NewButtonClick1 = new byte[2];
+		private byte[] NewButtonClick = new byte[2];
 		private MenuItem mi = new MenuItem();//пункт меню главного окна
 		private bool notfoundconffile = false;
 		// The texts a saved file may carry for a relay that is not used: English, Russian and
@@ -31,7 +31,7 @@ namespace WindowsApplication2
 
 		public void SetNewButtonClick(ref byte[] val)
 		{
-			NewButtonClick1 = val;
+			NewButtonClick = val;
 		}
 
 		public void SetMainMenuItem(ref MenuItem m)
@@ -58,7 +58,7 @@ namespace WindowsApplication2
 
 		public void CopyNewButtonClick()
 		{
-			NewButtonClick1[0] = 0;
+			NewButtonClick[0] = 0;
 		}
 
 		private void DisableMainMenuItem()
