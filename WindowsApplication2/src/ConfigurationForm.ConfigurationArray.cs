@@ -843,8 +843,7 @@ namespace WindowsApplication2
 				}
 				
 				int iiter = 0;
-				// selArray is the array GetIntervalsArray returns, used as it is. The
-				// copy loop below is bounded by getDataSize, so the returned array must be at
+				// The copy loop below is bounded by getDataSize, so the returned array must be at
 				// least that long.
 				byte [] selArray = mio.GetIntervalsArray();
 				// Steps back one slot from i, which was left two past the "???" marker, so the

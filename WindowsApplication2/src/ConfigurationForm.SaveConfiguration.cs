@@ -966,8 +966,7 @@ namespace WindowsApplication2
                 CopyConfigurationToMio();
                 int i = 0;
 
-                // The array is the one mio returns; no buffer is allocated for it here.
-                // The loop bound still comes from getDataSize, so the returned array must hold at
+                // The loop bound comes from getDataSize, so the returned array must hold at
                 // least that many bytes or the indexing throws.
                 byte[] intervals = mio.GetIntervalsArray();
 
