@@ -166,8 +166,8 @@ namespace WindowsApplication2
 		// The main window's menu item (disabled while this form is open), toolbar and two of its items.
 		private MenuItem mi;
 		private ToolBar TB;
-		private MenuItem MI7;
-		private MenuItem MI11;
+		private MenuItem ConfigurationMenuItem;
+		private MenuItem ProfileMenuItem;
 		private AxTariffComDevice.AxTariffCom axTariffCom2;
 		private DataTable MyInfoTable=new DataTable("MyInfoTable");
 		private DataTable MyInfoTable2=new DataTable("MyInfoTable2");

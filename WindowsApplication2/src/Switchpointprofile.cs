@@ -10,11 +10,11 @@ namespace WindowsApplication2
 		/// Only references are stored here. The form and the caller then work on the same toolbar
 		/// and menu items.
 		/// </summary>
-		public void SetToolbar(ref System.Windows.Forms.ToolBar tb, ref System.Windows.Forms.MenuItem mi7, ref System.Windows.Forms.MenuItem mi11) 
+		public void SetToolbar(ref System.Windows.Forms.ToolBar tb, ref System.Windows.Forms.MenuItem configurationItem, ref System.Windows.Forms.MenuItem profileItem) 
 		{
 			TB = tb;
-			MI7 = mi7;
-			MI11 = mi11;
+			ConfigurationMenuItem = configurationItem;
+			ProfileMenuItem = profileItem;
 		}
 
 		/// <summary>
