@@ -348,8 +348,8 @@ namespace WindowsApplication2
 		private void RefreshNRSPGridData()
 		{
 
-			Boolean YSPYear = false, YSPMonth = false, YSPDayOfWeek = false;
-			Byte Year=0, Month=0, DayOfWeek=0;
+			Boolean YSPYear = false, YSPMonth = false, YSPDay = false;
+			Byte Year=0, Month=0, Day=0;
 			NRSPStruct[] NRSPCalendar;
 			NRSPCalendar = new NRSPStruct[256];
 			Byte i=0, j=0, count = 0, NRSPCount=0;
@@ -379,12 +379,10 @@ namespace WindowsApplication2
 			};
 			if (this.comboBoxInfoDayNumber.Text.ToString() != this.comboBox1.Items[33].ToString())
 			{
-				// Despite its name, DayOfWeek holds a day-of-month index from
-				// comboBoxInfoDayNumber, and it is compared with spDay.
-				YSPDayOfWeek = true;
-				for (DayOfWeek=1; DayOfWeek<=31; DayOfWeek++)
+				YSPDay = true;
+				for (Day=1; Day<=31; Day++)
 				{
-					if (this.comboBoxInfoDayNumber.Items[DayOfWeek].ToString() == this.comboBoxInfoDayNumber.Text.ToString()) break;
+					if (this.comboBoxInfoDayNumber.Items[Day].ToString() == this.comboBoxInfoDayNumber.Text.ToString()) break;
 				}
 			};
 
@@ -393,7 +391,7 @@ namespace WindowsApplication2
 
 
 			//fil'truem massiv i zapolnjaem obe\w   calendar
-			if (!YSPYear && !YSPMonth && !YSPDayOfWeek) 
+			if (!YSPYear && !YSPMonth && !YSPDay) 
 			{
 				// The eight filter blocks below exclude each other by their flag tests, so each
 				// point is added at most once. count and NRSPCount are bytes, which caps the list
@@ -410,7 +408,7 @@ namespace WindowsApplication2
 			}
 			else
 
-				if (YSPYear == true && YSPMonth == false && YSPDayOfWeek == false)
+				if (YSPYear == true && YSPMonth == false && YSPDay == false)
 				{
 					for (i=0; i<NRSPCount; i++)
 					{
@@ -428,7 +426,7 @@ namespace WindowsApplication2
 
 			if (!YSPYear)
 			{
-				if (YSPMonth == true && YSPDayOfWeek == false )
+				if (YSPMonth == true && YSPDay == false )
 				{
 					for (i=0; i<NRSPCount; i++)
 					{
@@ -447,12 +445,12 @@ namespace WindowsApplication2
 
 			if (!YSPYear && !YSPMonth )
 			{
-				if (YSPDayOfWeek == true)
+				if (YSPDay == true)
 				{
 					for (i=0; i<NRSPCount; i++)
 					{
 						NRSP_ = this.mio.getNonRepeatingSwitchPoint(i);
-						if (NRSP_.spDay == DayOfWeek)
+						if (NRSP_.spDay == Day)
 						{
 							NRSPCalendar[count].year = NRSP_.spYear;
 							NRSPCalendar[count].month = NRSP_.spMonth;
@@ -467,7 +465,7 @@ namespace WindowsApplication2
 
 			if (YSPYear)
 			{
-				if (YSPMonth == true && YSPDayOfWeek == false )
+				if (YSPMonth == true && YSPDay == false )
 				{
 					for (i=0; i<NRSPCount; i++)
 					{
@@ -485,12 +483,12 @@ namespace WindowsApplication2
 			}
 			if (YSPYear == true  && YSPMonth == false)
 			{
-				if (YSPDayOfWeek == true )
+				if (YSPDay == true )
 				{
 					for (i=0; i<NRSPCount; i++)
 					{
 						NRSP_ = this.mio.getNonRepeatingSwitchPoint(i);
-						if (NRSP_.spYear == Year && NRSP_.spDay == DayOfWeek) // proverjaem
+						if (NRSP_.spYear == Year && NRSP_.spDay == Day) // proverjaem
 						{
 							NRSPCalendar[count].year = NRSP_.spYear;
 							NRSPCalendar[count].month = NRSP_.spMonth;
@@ -506,12 +504,12 @@ namespace WindowsApplication2
 			{
 				if (YSPMonth == true)
 				{
-					if (YSPDayOfWeek == true )
+					if (YSPDay == true )
 					{
 						for (i=0; i<NRSPCount; i++)
 						{
 							NRSP_ = this.mio.getNonRepeatingSwitchPoint(i);
-							if (NRSP_.spMonth == Month && NRSP_.spDay == DayOfWeek)
+							if (NRSP_.spMonth == Month && NRSP_.spDay == Day)
 							{
 								NRSPCalendar[count].year = NRSP_.spYear;
 								NRSPCalendar[count].month = NRSP_.spMonth;
@@ -528,12 +526,12 @@ namespace WindowsApplication2
 			{
 				if (YSPMonth == true)
 				{
-					if (YSPDayOfWeek == true )
+					if (YSPDay == true )
 					{
 						for (i=0; i<NRSPCount; i++)
 						{
 							NRSP_ = this.mio.getNonRepeatingSwitchPoint(i);
-							if (NRSP_.spDay == DayOfWeek && NRSP_.spYear == Year && NRSP_.spMonth == Month)
+							if (NRSP_.spDay == Day && NRSP_.spYear == Year && NRSP_.spMonth == Month)
 							{
 								NRSPCalendar[count].year = NRSP_.spYear;
 								NRSPCalendar[count].month = NRSP_.spMonth;
