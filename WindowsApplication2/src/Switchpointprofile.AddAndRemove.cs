@@ -108,32 +108,32 @@ namespace WindowsApplication2
 		{
 			byte i = 0;
 			bool res = false;
-			CNonRepeatingSwitchPoint MyYSP = new CNonRepeatingSwitchPoint();
+			CNonRepeatingSwitchPoint csp = new CNonRepeatingSwitchPoint();
 			for(i = 0; i < this.mio.getNonRepeatingSPCount(); i++)
 			{
-				MyYSP = this.mio.getNonRepeatingSwitchPoint(i);
-				if(MyYSP.spFunction == fsp.spFunction)
+				csp = this.mio.getNonRepeatingSwitchPoint(i);
+				if(csp.spFunction == fsp.spFunction)
 					res = true;
 				else
 				{
 					res = false;
 					continue;
 				}
-				if(MyYSP.spMonth == fsp.spMonth)
+				if(csp.spMonth == fsp.spMonth)
 					res = true;
 				else
 				{
 					res = false;
 					continue;
 				}
-				if(MyYSP.spYear == fsp.spYear)
+				if(csp.spYear == fsp.spYear)
 					res = true;
 				else
 				{
 					res = false;
 					continue;
 				}
-				if(MyYSP.spDay == fsp.spDay)
+				if(csp.spDay == fsp.spDay)
 					res = true;
 				else
 				{
