@@ -18,9 +18,9 @@ namespace WindowsApplication2
         /// </summary>
         private void buttonRemoveYSP_Click(object sender, EventArgs e)
         {
-            byte num = 0;
-            byte num1 = 0;
-            bool flag1 = false;
+            byte i = 0;
+            byte j = 0;
+            bool check = false;
             if (this.textBox5.Text == "")
             {
                 MessageBox.Show(this.comboBox1.Items[16].ToString());
@@ -31,8 +31,8 @@ namespace WindowsApplication2
             {
                 // Text that is no number from 0 to 255, or an index past the last row, throws, and
                 // the catch turns that into a message instead of a crash.
-                num = Convert.ToByte(this.textBox5.Text);
-                row = this.MyInfoTable2.Rows[num];
+                i = Convert.ToByte(this.textBox5.Text);
+                row = this.MyInfoTable2.Rows[i];
             }
             catch (Exception)
             {
@@ -42,96 +42,96 @@ namespace WindowsApplication2
             CYearlySwitchPoint cYearlySwitchPoint = new CYearlySwitchPoint();
             // The loop counter is a byte, so the end test assumes getYearlySPCount() stays below
             // 256, or the counter would wrap and never end.
-            for (num = 0; num < this.mio.getYearlySPCount(); num = (byte)(num + 1))
+            for (i = 0; i < this.mio.getYearlySPCount(); i = (byte)(i + 1))
             {
-                cYearlySwitchPoint = this.mio.getYearlySwitchpoint(num);
-                num1 = 1;
+                cYearlySwitchPoint = this.mio.getYearlySwitchpoint(i);
+                j = 1;
                 // Looks the function column text up in YSPFunctions from index 1 to 10. With no
-                // match the loop leaves num1 at 11, which no function code set in this dialog
+                // match the loop leaves j at 11, which no function code set in this dialog
                 // uses, so the first test fails and the day type and season lookups run next.
-                while ((int)num1 <= 10)
+                while ((int)j <= 10)
                 {
-                    if (row[this.comboBox1.Items[7].ToString()].ToString() != this.YSPFunctions[num1])
+                    if (row[this.comboBox1.Items[7].ToString()].ToString() != this.YSPFunctions[j])
                     {
-                        num1 = (byte)(num1 + 1);
+                        j = (byte)(j + 1);
                     }
                     else
                     {
                         break;
                     }
                 }
-                if (cYearlySwitchPoint.spFunction != num1)
+                if (cYearlySwitchPoint.spFunction != j)
                 {
-                    flag1 = false;
+                    check = false;
                 }
                 else
                 {
-                    flag1 = true;
+                    check = true;
                 }
-                if (!flag1)
+                if (!check)
                 {
                     // The function text may also be a prefix from comboBox1.Items[12] plus a day
                     // type name; codes 1 to 4 map to OldDayTypesNames[0..3].
-                    num1 = 1;
-                    while ((int)num1 <= 4)
+                    j = 1;
+                    while ((int)j <= 4)
                     {
-                        if (row[this.comboBox1.Items[7].ToString()].ToString() != string.Concat(this.comboBox1.Items[12], " ", this.OldDayTypesNames[num1 - 1].ToString()))
+                        if (row[this.comboBox1.Items[7].ToString()].ToString() != string.Concat(this.comboBox1.Items[12], " ", this.OldDayTypesNames[j - 1].ToString()))
                         {
-                            num1 = (byte)(num1 + 1);
+                            j = (byte)(j + 1);
                         }
                         else
                         {
                             break;
                         }
                     }
-                    // With no match num1 ends at 5, which is no day type code.
-                    if (num1 <= 4 && cYearlySwitchPoint.spFunction == num1)
+                    // With no match j ends at 5, which is no day type code.
+                    if (j <= 4 && cYearlySwitchPoint.spFunction == j)
                     {
-                        flag1 = true;
+                        check = true;
                     }
                     else
                     {
-                        flag1 = false;
+                        check = false;
                     }
                 }
-                if (!flag1)
+                if (!check)
                 {
-                    // Season names map to codes 5 to 9 through OldSeasonsNames[num1 - 5], so the
-                    // loop reads OldSeasonsNames[0..4]. With no match num1 ends at 10.
-                    num1 = 5;
-                    while (num1 <= 9)
+                    // Season names map to codes 5 to 9 through OldSeasonsNames[j - 5], so the
+                    // loop reads OldSeasonsNames[0..4]. With no match j ends at 10.
+                    j = 5;
+                    while (j <= 9)
                     {
-                        if (row[this.comboBox1.Items[7].ToString()].ToString() != string.Concat(this.comboBox1.Items[12], " ", this.OldSeasonsNames[num1 - 5].ToString()))
+                        if (row[this.comboBox1.Items[7].ToString()].ToString() != string.Concat(this.comboBox1.Items[12], " ", this.OldSeasonsNames[j - 5].ToString()))
                         {
-                            num1 = (byte)(num1 + 1);
+                            j = (byte)(j + 1);
                         }
                         else
                         {
                             break;
                         }
                     }
-                    if (num1 > 9 || cYearlySwitchPoint.spFunction != num1)
+                    if (j > 9 || cYearlySwitchPoint.spFunction != j)
                     {
-                        flag1 = false;
+                        check = false;
                         // No function match means this entry differs, so the loop moves on to the
                         // next stored point.
                         continue;
                     }
                     else
                     {
-                        flag1 = true;
+                        check = true;
                     }
                 }
                 // spMonth indexes comboBoxInfoMonth directly, so the stored month must be a valid
                 // item index of that combo.
                 if (this.comboBoxInfoMonth.Items[cYearlySwitchPoint.spMonth].ToString() != row[this.comboBox1.Items[9].ToString()].ToString())
                 {
-                    flag1 = false;
+                    check = false;
                     continue;
                 }
                 else
                 {
-                    flag1 = true;
+                    check = true;
                 }
                 // This compares object references, not string contents. A boxed cell value and a
                 // freshly made string are different objects, so the else branch is reached only
@@ -141,31 +141,31 @@ namespace WindowsApplication2
                     // Convert.ToByte throws here if the day cell holds text that is not a number.
                     if (Convert.ToByte(row[this.comboBox1.Items[10].ToString()]) != cYearlySwitchPoint.spDay)
                     {
-                        flag1 = false;
+                        check = false;
                         continue;
                     }
                     else
                     {
-                        flag1 = true;
+                        check = true;
                     }
                 }
                 else
                 {
-                    flag1 = true;
+                    check = true;
                 }
                 if (this.comboBoxInfoDoW.Items[cYearlySwitchPoint.spDayOfWeek].ToString() != row[this.comboBox1.Items[11].ToString()].ToString())
                 {
-                    flag1 = false;
+                    check = false;
                     continue;
                 }
                 else
                 {
-                    flag1 = true;
+                    check = true;
                 }
                 // Only the first matching entry is deleted, so duplicates stay in mio.
-                if (flag1)
+                if (check)
                 {
-                    this.mio.delYearlySwitchpoint(num);
+                    this.mio.delYearlySwitchpoint(i);
                     break;
                 }
             }
@@ -189,9 +189,9 @@ namespace WindowsApplication2
         /// </summary>
         private void buttonRemoveNRSP_Click(object sender, EventArgs e)
         {
-            byte num = 0;
-            byte num2 = 0;
-            bool flag1 = false;
+            byte i = 0;
+            byte j = 0;
+            bool check = false;
             if (this.textBox6.Text == "")
             {
                 MessageBox.Show(this.comboBox1.Items[16].ToString());
@@ -200,8 +200,8 @@ namespace WindowsApplication2
             DataRow row;
             try
             {
-                num = Convert.ToByte(this.textBox6.Text);
-                row = this.MyInfoTable3.Rows[num];
+                i = Convert.ToByte(this.textBox6.Text);
+                row = this.MyInfoTable3.Rows[i];
             }
             catch (Exception)
             {
@@ -209,110 +209,110 @@ namespace WindowsApplication2
                 return;
             }
             CNonRepeatingSwitchPoint cNonRepeatingSwitchPoint = new CNonRepeatingSwitchPoint();
-            for (num = 0; num < this.mio.getNonRepeatingSPCount(); num = (byte)(num + 1))
+            for (i = 0; i < this.mio.getNonRepeatingSPCount(); i = (byte)(i + 1))
             {
-                cNonRepeatingSwitchPoint = this.mio.getNonRepeatingSwitchPoint(num);
-                num2 = 1;
-                while ((int)num2 <= 10)
+                cNonRepeatingSwitchPoint = this.mio.getNonRepeatingSwitchPoint(i);
+                j = 1;
+                while ((int)j <= 10)
                 {
-                    if (row[this.comboBox1.Items[7].ToString()].ToString() != this.YSPFunctions[num2])
+                    if (row[this.comboBox1.Items[7].ToString()].ToString() != this.YSPFunctions[j])
                     {
-                        num2 = (byte)(num2 + 1);
+                        j = (byte)(j + 1);
                     }
                     else
                     {
                         break;
                     }
                 }
-                if (cNonRepeatingSwitchPoint.spFunction != num2)
+                if (cNonRepeatingSwitchPoint.spFunction != j)
                 {
-                    flag1 = false;
+                    check = false;
                 }
                 else
                 {
-                    flag1 = true;
+                    check = true;
                 }
-                if (!flag1)
+                if (!check)
                 {
-                    num2 = 1;
-                    while ((int)num2 <= 4)
+                    j = 1;
+                    while ((int)j <= 4)
                     {
-                        if (row[this.comboBox1.Items[7].ToString()].ToString() != string.Concat(this.comboBox1.Items[12], " ", this.OldDayTypesNames[num2 - 1].ToString()))
+                        if (row[this.comboBox1.Items[7].ToString()].ToString() != string.Concat(this.comboBox1.Items[12], " ", this.OldDayTypesNames[j - 1].ToString()))
                         {
-                            num2 = (byte)(num2 + 1);
+                            j = (byte)(j + 1);
                         }
                         else
                         {
                             break;
                         }
                     }
-                    if (num2 <= 4 && cNonRepeatingSwitchPoint.spFunction == num2)
+                    if (j <= 4 && cNonRepeatingSwitchPoint.spFunction == j)
                     {
-                        flag1 = true;
+                        check = true;
                     }
                     else
                     {
-                        flag1 = false;
+                        check = false;
                     }
                 }
-                if (!flag1)
+                if (!check)
                 {
-                    num2 = 5;
-                    while (num2 <= 9)
+                    j = 5;
+                    while (j <= 9)
                     {
-                        if (row[this.comboBox1.Items[7].ToString()].ToString() != string.Concat(this.comboBox1.Items[12], " ", this.OldSeasonsNames[num2 - 5].ToString()))
+                        if (row[this.comboBox1.Items[7].ToString()].ToString() != string.Concat(this.comboBox1.Items[12], " ", this.OldSeasonsNames[j - 5].ToString()))
                         {
-                            num2 = (byte)(num2 + 1);
+                            j = (byte)(j + 1);
                         }
                         else
                         {
                             break;
                         }
                     }
-                    if (num2 > 9 || cNonRepeatingSwitchPoint.spFunction != num2)
+                    if (j > 9 || cNonRepeatingSwitchPoint.spFunction != j)
                     {
-                        flag1 = false;
+                        check = false;
                         continue;
                     }
                     else
                     {
-                        flag1 = true;
+                        check = true;
                     }
                 }
                 // Stored years are offset by one against comboBoxInfoYear: year code 0 shows as
                 // item 1.
                 if (this.comboBoxInfoYear.Items[cNonRepeatingSwitchPoint.spYear + 1].ToString() != row[this.comboBox1.Items[8].ToString()].ToString())
                 {
-                    flag1 = false;
+                    check = false;
                     continue;
                 }
                 else
                 {
-                    flag1 = true;
+                    check = true;
                 }
                 if (this.comboBoxInfoMonth_.Items[cNonRepeatingSwitchPoint.spMonth].ToString() != row[this.comboBox1.Items[9].ToString()].ToString())
                 {
-                    flag1 = false;
+                    check = false;
                     continue;
                 }
                 else
                 {
-                    flag1 = true;
+                    check = true;
                 }
                 // Unlike the yearly case, the day cell is always converted to a number, so a day
                 // cell that does not hold a number throws here.
                 if (Convert.ToByte(row[this.comboBox1.Items[10].ToString()]) != cNonRepeatingSwitchPoint.spDay)
                 {
-                    flag1 = false;
+                    check = false;
                     continue;
                 }
                 else
                 {
-                    flag1 = true;
+                    check = true;
                 }
-                if (flag1)
+                if (check)
                 {
-                    this.mio.delNonRepeatingSwitchpoint(num);
+                    this.mio.delNonRepeatingSwitchpoint(i);
                     break;
                 }
             }
@@ -561,25 +561,25 @@ namespace WindowsApplication2
             }
             else
             {
-                bool addInTQUsed = false;
-                bool flag2 = false;
-                bool flag3 = false;
-                bool flag4 = false;
-                byte tariff = 0;
+                bool ThereIsSwitchpoint = false;
+                bool ComboBoxTariffs = false;
+                bool ComboBoxR1 = false;
+                bool ComboBoxR2 = false;
+                byte _spFunction = 0;
                 byte num3 = 0;
-                byte num4 = 0;
+                byte i = 0;
                 // Items[15] is the "none" text. Any other tariff text has to be a number, or
                 // Convert.ToByte throws.
                 if (this.comboBoxDSPTariffs.Text == this.comboBox1.Items[15].ToString())
                 {
-                    addInTQUsed = false;
+                    ThereIsSwitchpoint = false;
 
                 }
                 else
                 {
-                    tariff = Convert.ToByte(this.comboBoxDSPTariffs.Text);
-                    addInTQUsed = true;
-                    flag2 = true;
+                    _spFunction = Convert.ToByte(this.comboBoxDSPTariffs.Text);
+                    ThereIsSwitchpoint = true;
+                    ComboBoxTariffs = true;
                     this.comboBox4.Text = this.comboBox1.Items[15].ToString();
                     this.comboBox5.Text = this.comboBox1.Items[15].ToString();
                 }
@@ -589,12 +589,12 @@ namespace WindowsApplication2
                 {
                     if (this.comboBox4.Text == this.comboBox1.Items[15].ToString())
                     {
-                        // This resets addInTQUsed even after a tariff was chosen, so a tariff
+                        // This resets ThereIsSwitchpoint even after a tariff was chosen, so a tariff
                         // combined with relay 2 is rejected by the relay 2 branch only when relay
                         // 1 is also set to "none".
-                        addInTQUsed = false;
+                        ThereIsSwitchpoint = false;
                     }
-                    else if (addInTQUsed)
+                    else if (ThereIsSwitchpoint)
                     {
                         MessageBox.Show(this.comboBox1.Items[26].ToString());
                         return;
@@ -605,23 +605,23 @@ namespace WindowsApplication2
                         // as 7 and 8, so they share one byte with the tariff numbers.
                         if (this.comboBox4.Text == "OFF")
                         {
-                            tariff = 5;
+                            _spFunction = 5;
                         }
                         if (this.comboBox4.Text == "ON")
                         {
-                            tariff = 6;
+                            _spFunction = 6;
                         }
-                        addInTQUsed = true;
-                        flag3 = true;
+                        ThereIsSwitchpoint = true;
+                        ComboBoxR1 = true;
                         this.comboBoxDSPTariffs.Text = this.comboBox1.Items[15].ToString();
                         this.comboBox5.Text = this.comboBox1.Items[15].ToString();
                     }
                     if (this.comboBox5.Text == this.comboBox1.Items[15].ToString())
                     {
-                        addInTQUsed = false;
+                        ThereIsSwitchpoint = false;
 
                     }
-                    else if (addInTQUsed)
+                    else if (ThereIsSwitchpoint)
                     {
                         MessageBox.Show(this.comboBox1.Items[26].ToString());
                         return;
@@ -630,50 +630,50 @@ namespace WindowsApplication2
                     {
                         if (this.comboBox5.Text == "OFF")
                         {
-                            tariff = 7;
+                            _spFunction = 7;
                         }
                         if (this.comboBox5.Text == "ON")
                         {
-                            tariff = 8;
+                            _spFunction = 8;
                         }
-                        addInTQUsed = true;
-                        flag4 = true;
+                        ThereIsSwitchpoint = true;
+                        ComboBoxR2 = true;
                         this.comboBoxDSPTariffs.Text = this.comboBox1.Items[15].ToString();
                         this.comboBox4.Text = this.comboBox1.Items[15].ToString();
                     }
                 }
                 // None of the three chosen means there is nothing to set the point to.
-                if (((!flag2 && !flag4) && !flag3))
+                if (((!ComboBoxTariffs && !ComboBoxR2) && !ComboBoxR1))
                 {
                     MessageBox.Show(this.comboBox1.Items[26].ToString());
                 }
                 else
                 {
-                    num4 = 0;
+                    i = 0;
                     // The index of the chosen text becomes the stored code. A text not in the
                     // first four items leaves the index at 4, and the point is built with that
                     // value.
-                    while ((((int)num4 < 4) && (this.comboBoxDSPDayTypes.Items[num4].ToString() != this.comboBoxDSPDayTypes.Text)))
+                    while ((((int)i < 4) && (this.comboBoxDSPDayTypes.Items[i].ToString() != this.comboBoxDSPDayTypes.Text)))
                     {
-                        num4 = (byte)(num4 + 1);
+                        i = (byte)(i + 1);
                     }
-                    num3 = num4;
+                    num3 = i;
                     CDailySwitchPoint cDailySwitchPoint = new CDailySwitchPoint();
                     cDailySwitchPoint.spDayType = num3;
                     cDailySwitchPoint.spHour = Convert.ToByte(this.comboBox6.Text);
-                    num4 = 0;
-                    while ((((int)num4 < 4) && (this.comboBox7.Items[num4].ToString() != this.comboBox7.Text)))
+                    i = 0;
+                    while ((((int)i < 4) && (this.comboBox7.Items[i].ToString() != this.comboBox7.Text)))
                     {
-                        num4 = (byte)(num4 + 1);
+                        i = (byte)(i + 1);
                     }
-                    cDailySwitchPoint.spQuarter = Convert.ToByte((int)num4);
-                    num4 = 0;
-                    while ((((int)num4 < 4) && (this.comboBoxDSPSeasons.Items[num4].ToString() != this.comboBoxDSPSeasons.Text)))
+                    cDailySwitchPoint.spQuarter = Convert.ToByte((int)i);
+                    i = 0;
+                    while ((((int)i < 4) && (this.comboBoxDSPSeasons.Items[i].ToString() != this.comboBoxDSPSeasons.Text)))
                     {
-                        num4 = (byte)(num4 + 1);
+                        i = (byte)(i + 1);
                     }
-                    cDailySwitchPoint.spSeason = num4;
-                    cDailySwitchPoint.spFunction = Convert.ToByte(tariff);
+                    cDailySwitchPoint.spSeason = i;
+                    cDailySwitchPoint.spFunction = Convert.ToByte(_spFunction);
                     // A point that is identical to one already stored is refused before anything
                     // is removed.
                     flag = this.DSPExists(cDailySwitchPoint);
@@ -682,8 +682,8 @@ namespace WindowsApplication2
                         MessageBox.Show(this.comboBox1.Items[63].ToString());
                         return;
                     }
-                    byte num5 = 0;
-                    bool flag5 = false;
+                    byte j = 0;
+                    bool check = false;
                     if (this.textBox4.Text == "")
                     {
                         MessageBox.Show(this.comboBox1.Items[16].ToString());
@@ -692,62 +692,62 @@ namespace WindowsApplication2
                     DataRow row;
                     try
                     {
-                        num4 = Convert.ToByte(this.textBox4.Text);
-                        row = this.MyInfoTable.Rows[num4];
+                        i = Convert.ToByte(this.textBox4.Text);
+                        row = this.MyInfoTable.Rows[i];
                     }
                     catch (Exception)
                     {
                         MessageBox.Show(this.comboBox1.Items[17].ToString());
                         return;
                     }
-                    CDailySwitchPoint cDailySwitchPoint1 = new CDailySwitchPoint();
-                    num4 = 0;
-                    while ((num4 < this.mio.getDailySPCount()))
+                    CDailySwitchPoint temp = new CDailySwitchPoint();
+                    i = 0;
+                    while ((i < this.mio.getDailySPCount()))
                     {
-                        cDailySwitchPoint1 = this.mio.getDailySwitchpoint(num4);
-                        num5 = 1;
+                        temp = this.mio.getDailySwitchpoint(i);
+                        j = 1;
                         // The index found for the function text is never read. The match below
                         // uses ForChangeStruct, the values captured when the row was selected.
-                        while ((((int)num5 <= 9) && (row[this.comboBox1.Items[7].ToString()].ToString() != this.DSPFunctions[num5])))
+                        while ((((int)j <= 9) && (row[this.comboBox1.Items[7].ToString()].ToString() != this.DSPFunctions[j])))
                         {
-                            num5 = (byte)(num5 + 1);
+                            j = (byte)(j + 1);
                         }
-                        if ((cDailySwitchPoint1.spFunction != this.ForChangeStruct.fuction))
+                        if ((temp.spFunction != this.ForChangeStruct.fuction))
                         {
-                            flag5 = false;
+                            check = false;
 
                         }
-                        else if ((cDailySwitchPoint1.spHour != this.ForChangeStruct.hour))
+                        else if ((temp.spHour != this.ForChangeStruct.hour))
                         {
-                            flag5 = false;
+                            check = false;
 
                         }
-                        else if ((cDailySwitchPoint1.spQuarter != this.ForChangeStruct.quarter))
+                        else if ((temp.spQuarter != this.ForChangeStruct.quarter))
                         {
-                            flag5 = false;
+                            check = false;
 
                         }
-                        else if ((cDailySwitchPoint1.spSeason != this.ForChangeStruct.season))
+                        else if ((temp.spSeason != this.ForChangeStruct.season))
                         {
-                            flag5 = false;
+                            check = false;
 
                         }
-                        else if ((cDailySwitchPoint1.spDayType != this.ForChangeStruct.daytype))
+                        else if ((temp.spDayType != this.ForChangeStruct.daytype))
                         {
-                            flag5 = false;
+                            check = false;
 
                         }
                         else
                         {
-                            flag5 = true;
+                            check = true;
                         }
-                        if (flag5)
+                        if (check)
                         {
-                            this.mio.delDailySwitchpoint(num4);
+                            this.mio.delDailySwitchpoint(i);
                             break;
                         }
                         // The counter is a byte, so getDailySPCount() must stay below 256.
-                        num4 = (byte)(num4 + 1);
+                        i = (byte)(i + 1);
                     }
                     try
                     {
@@ -798,50 +798,50 @@ namespace WindowsApplication2
                 }
                 else
                 {
-                    byte num1;
+                    byte j;
                     CYearlySwitchPoint cYearlySwitchPoint = new CYearlySwitchPoint();
-                    int num2 = 0;
-                    num2 = 0;
+                    int i = 0;
+                    i = 0;
                     // Item indexes become the stored codes. An unmatched text runs the index past
                     // the list, and reading Items out of range throws.
-                    while (num2 <= 12)
+                    while (i <= 12)
                     {
-                        if (this.comboBoxYSPMonth.Items[num2].ToString() != this.comboBoxYSPMonth.Text)
+                        if (this.comboBoxYSPMonth.Items[i].ToString() != this.comboBoxYSPMonth.Text)
                         {
-                            num2++;
+                            i++;
                         }
                         else
                         {
                             break;
                         }
                     }
-                    cYearlySwitchPoint.spMonth = Convert.ToByte(num2);
-                    num2 = 0;
-                    while (num2 <= 32)
+                    cYearlySwitchPoint.spMonth = Convert.ToByte(i);
+                    i = 0;
+                    while (i <= 32)
                     {
-                        if (this.comboBoxYSPDayNumber.Items[num2].ToString() != this.comboBoxYSPDayNumber.Text)
+                        if (this.comboBoxYSPDayNumber.Items[i].ToString() != this.comboBoxYSPDayNumber.Text)
                         {
-                            num2++;
+                            i++;
                         }
                         else
                         {
                             break;
                         }
                     }
-                    cYearlySwitchPoint.spDay = Convert.ToByte(num2);
-                    num2 = 0;
-                    while (num2 <= 7)
+                    cYearlySwitchPoint.spDay = Convert.ToByte(i);
+                    i = 0;
+                    while (i <= 7)
                     {
-                        if (this.comboBoxYSPDoW.Items[num2].ToString() != this.comboBoxYSPDoW.Text)
+                        if (this.comboBoxYSPDoW.Items[i].ToString() != this.comboBoxYSPDoW.Text)
                         {
-                            num2++;
+                            i++;
                         }
                         else
                         {
                             break;
                         }
                     }
-                    cYearlySwitchPoint.spDayOfWeek = Convert.ToByte(num2);
+                    cYearlySwitchPoint.spDayOfWeek = Convert.ToByte(i);
                     // The function codes run 1-4 for day types, 5-8 for seasons and 9-10 for the
                     // DST buttons. With no button checked, the function keeps the
                     // CYearlySwitchPoint default.
@@ -885,8 +885,8 @@ namespace WindowsApplication2
                     {
                         cYearlySwitchPoint.spFunction = 10;
                     }
-                    num1 = 0;
-                    bool flag1 = false;
+                    j = 0;
+                    bool check = false;
                     if (this.textBox5.Text == "")
                     {
                         MessageBox.Show(this.comboBox1.Items[16].ToString());
@@ -895,55 +895,55 @@ namespace WindowsApplication2
                     DataRow row;
                     try
                     {
-                        num2 = Convert.ToByte(this.textBox5.Text);
-                        row = this.MyInfoTable2.Rows[num2];
+                        i = Convert.ToByte(this.textBox5.Text);
+                        row = this.MyInfoTable2.Rows[i];
                     }
                     catch (Exception)
                     {
                         MessageBox.Show(this.comboBox1.Items[17].ToString());
                         return;
                     }
-                    CYearlySwitchPoint cYearlySwitchPoint1 = new CYearlySwitchPoint();
-                    num2 = 0;
-                    while (num2 < this.mio.getYearlySPCount())
+                    CYearlySwitchPoint temp = new CYearlySwitchPoint();
+                    i = 0;
+                    while (i < this.mio.getYearlySPCount())
                     {
-                        cYearlySwitchPoint1 = this.mio.getYearlySwitchpoint(Convert.ToByte(num2));
-                        num1 = 1;
+                        temp = this.mio.getYearlySwitchpoint(Convert.ToByte(i));
+                        j = 1;
                         // The YSPFunctions names are matched here; a point whose function has no
                         // such name is matched by the form the grid shows for it.
-                        while ((((int)num1 <= 10) && (row[this.comboBox1.Items[7].ToString()].ToString() != this.YSPFunctions[num1])))
+                        while ((((int)j <= 10) && (row[this.comboBox1.Items[7].ToString()].ToString() != this.YSPFunctions[j])))
                         {
-                            num1 = (byte)(num1 + 1);
+                            j = (byte)(j + 1);
                         }
-                        if ((cYearlySwitchPoint1.spFunction != num1) && !this.ShowsFunction(row, cYearlySwitchPoint1.spFunction))
+                        if ((temp.spFunction != j) && !this.ShowsFunction(row, temp.spFunction))
                         {
-                            flag1 = false;
+                            check = false;
 
                         }
-                        else if ((this.comboBoxInfoMonth.Items[cYearlySwitchPoint1.spMonth].ToString() != row[this.comboBox1.Items[9].ToString()].ToString()))
+                        else if ((this.comboBoxInfoMonth.Items[temp.spMonth].ToString() != row[this.comboBox1.Items[9].ToString()].ToString()))
                         {
-                            flag1 = false;
+                            check = false;
 
                         }
-                        else if ((row[this.comboBox1.Items[10].ToString()] != (object)this.comboBox1.Items[33].ToString()) && (Convert.ToByte(row[this.comboBox1.Items[10].ToString()]) != cYearlySwitchPoint1.spDay))
+                        else if ((row[this.comboBox1.Items[10].ToString()] != (object)this.comboBox1.Items[33].ToString()) && (Convert.ToByte(row[this.comboBox1.Items[10].ToString()]) != temp.spDay))
                         {
-                            flag1 = false;
+                            check = false;
 
                         }
-                        else if ((this.comboBoxInfoDoW.Items[cYearlySwitchPoint1.spDayOfWeek].ToString() != row[this.comboBox1.Items[11].ToString()].ToString()))
+                        else if ((this.comboBoxInfoDoW.Items[temp.spDayOfWeek].ToString() != row[this.comboBox1.Items[11].ToString()].ToString()))
                         {
-                            flag1 = false;
+                            check = false;
                         }
                         else
                         {
-                            flag1 = true;
+                            check = true;
                         }
-                        if (flag1)
+                        if (check)
                         {
-                            this.mio.delYearlySwitchpoint(Convert.ToByte(num2));
+                            this.mio.delYearlySwitchpoint(Convert.ToByte(i));
                             break;
                         }
-                        num2++;
+                        i++;
                     }
                     try
                     {
@@ -987,14 +987,14 @@ namespace WindowsApplication2
                     else
                     {
                         CNonRepeatingSwitchPoint cNonRepeatingSwitchPoint = new CNonRepeatingSwitchPoint();
-                        int num1 = 0;
-                        int num2 = 0;
-                        num1 = 0;
-                        while (num1 < 99)
+                        int i = 0;
+                        int j = 0;
+                        i = 0;
+                        while (i < 99)
                         {
-                            if (this.comboBoxNRSPYear.Items[num1].ToString() != this.comboBoxNRSPYear.Text)
+                            if (this.comboBoxNRSPYear.Items[i].ToString() != this.comboBoxNRSPYear.Text)
                             {
-                                num1++;
+                                i++;
                             }
                             else
                             {
@@ -1003,39 +1003,39 @@ namespace WindowsApplication2
                         }
                         // The year is stored as an item index from 0, while the display adds 1
                         // when reading it back.
-                        cNonRepeatingSwitchPoint.spYear = Convert.ToByte(num1);
-                        num1 = 0;
+                        cNonRepeatingSwitchPoint.spYear = Convert.ToByte(i);
+                        i = 0;
                         // Month and day are stored from 1: the first item gives month 1 and day 1.
                         // An unmatched text gives 13 or 33.
-                        num2 = 1;
-                        while (num1 < 12)
+                        j = 1;
+                        while (i < 12)
                         {
-                            if (this.comboBoxNRSPMonth.Items[num1].ToString() != this.comboBoxNRSPMonth.Text)
+                            if (this.comboBoxNRSPMonth.Items[i].ToString() != this.comboBoxNRSPMonth.Text)
                             {
-                                num1++;
-                                num2++;
+                                i++;
+                                j++;
                             }
                             else
                             {
                                 break;
                             }
                         }
-                        cNonRepeatingSwitchPoint.spMonth = Convert.ToByte(num2);
-                        num1 = 0;
-                        num2 = 1;
-                        while (num1 < 32)
+                        cNonRepeatingSwitchPoint.spMonth = Convert.ToByte(j);
+                        i = 0;
+                        j = 1;
+                        while (i < 32)
                         {
-                            if (this.comboBoxNRSPDayNumber.Items[num1].ToString() != this.comboBoxNRSPDayNumber.Text)
+                            if (this.comboBoxNRSPDayNumber.Items[i].ToString() != this.comboBoxNRSPDayNumber.Text)
                             {
-                                num1++;
-                                num2++;
+                                i++;
+                                j++;
                             }
                             else
                             {
                                 break;
                             }
                         }
-                        cNonRepeatingSwitchPoint.spDay = Convert.ToByte(num2);
+                        cNonRepeatingSwitchPoint.spDay = Convert.ToByte(j);
                         if (this.radioButtonD11.Checked)
                         {
                             cNonRepeatingSwitchPoint.spFunction = 1;
@@ -1076,7 +1076,7 @@ namespace WindowsApplication2
                         {
                             cNonRepeatingSwitchPoint.spFunction = 10;
                         }
-                        bool flag1 = false;
+                        bool check = false;
                         if (this.textBox6.Text == "")
                         {
                             MessageBox.Show(this.comboBox1.Items[16].ToString());
@@ -1085,57 +1085,57 @@ namespace WindowsApplication2
                         DataRow row;
                         try
                         {
-                            num1 = Convert.ToByte(this.textBox6.Text);
-                            row = this.MyInfoTable3.Rows[num1];
+                            i = Convert.ToByte(this.textBox6.Text);
+                            row = this.MyInfoTable3.Rows[i];
                         }
                         catch (Exception)
                         {
                             MessageBox.Show(this.comboBox1.Items[17].ToString());
                             return;
                         }
-                        CNonRepeatingSwitchPoint cNonRepeatingSwitchPoint1 = new CNonRepeatingSwitchPoint();
-                        num1 = 0;
-                        while (num1 < this.mio.getNonRepeatingSPCount())
+                        CNonRepeatingSwitchPoint temp = new CNonRepeatingSwitchPoint();
+                        i = 0;
+                        while (i < this.mio.getNonRepeatingSPCount())
                         {
-                            cNonRepeatingSwitchPoint1 = this.mio.getNonRepeatingSwitchPoint(Convert.ToByte((int)num1));
-                            num2 = 1;
-                            while (num2 <= 10)
+                            temp = this.mio.getNonRepeatingSwitchPoint(Convert.ToByte((int)i));
+                            j = 1;
+                            while (j <= 10)
                             {
-                                if (row[this.comboBox1.Items[7].ToString()].ToString() != this.YSPFunctions[num2])
+                                if (row[this.comboBox1.Items[7].ToString()].ToString() != this.YSPFunctions[j])
                                 {
-                                    num2++;
+                                    j++;
                                 }
                                 else
                                 {
                                     break;
                                 }
                             }
-                            if (cNonRepeatingSwitchPoint1.spFunction != num2 && !this.ShowsFunction(row, cNonRepeatingSwitchPoint1.spFunction))
+                            if (temp.spFunction != j && !this.ShowsFunction(row, temp.spFunction))
                             {
-                                flag1 = false;
+                                check = false;
                             }
-                            else if (this.comboBoxInfoYear.Items[cNonRepeatingSwitchPoint1.spYear + 1].ToString() != row[this.comboBox1.Items[8].ToString()].ToString())
+                            else if (this.comboBoxInfoYear.Items[temp.spYear + 1].ToString() != row[this.comboBox1.Items[8].ToString()].ToString())
                             {
-                                flag1 = false;
+                                check = false;
                             }
-                            else if (this.comboBoxInfoMonth_.Items[cNonRepeatingSwitchPoint1.spMonth].ToString() != row[this.comboBox1.Items[9].ToString()].ToString())
+                            else if (this.comboBoxInfoMonth_.Items[temp.spMonth].ToString() != row[this.comboBox1.Items[9].ToString()].ToString())
                             {
-                                flag1 = false;
+                                check = false;
                             }
-                            else if (Convert.ToByte(row[this.comboBox1.Items[10].ToString()]) != cNonRepeatingSwitchPoint1.spDay)
+                            else if (Convert.ToByte(row[this.comboBox1.Items[10].ToString()]) != temp.spDay)
                             {
-                                flag1 = false;
+                                check = false;
                             }
                             else
                             {
-                                flag1 = true;
+                                check = true;
                             }
-                            if (flag1)
+                            if (check)
                             {
-                                this.mio.delNonRepeatingSwitchpoint(Convert.ToByte((int)num1));
+                                this.mio.delNonRepeatingSwitchpoint(Convert.ToByte((int)i));
                                 break;
                             }
-                            num1++;
+                            i++;
                         }
                         try
                         {
