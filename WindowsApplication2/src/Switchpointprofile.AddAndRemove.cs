@@ -870,7 +870,7 @@ namespace WindowsApplication2
 			{
 				MessageBox.Show(this.comboBox1.Items[18].ToString());
 			}
-			RefreshDSPGridData2();
+			RefreshDSPGridDataFromRadioButtons();
 		}
 
 		private void dataGrid2_Click(object sender, System.EventArgs e)

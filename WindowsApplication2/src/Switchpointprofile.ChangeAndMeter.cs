@@ -760,7 +760,7 @@ namespace WindowsApplication2
                     }
                     // The new point is added even when no stored point matched the old row.
                     this.mio.addDailySwitchpoint(cDailySwitchPoint);
-                    this.RefreshDSPGridData2();
+                    this.RefreshDSPGridDataFromRadioButtons();
                 }
             }
         }
@@ -1213,62 +1213,62 @@ namespace WindowsApplication2
 
         private void radioButtonSeason1_CheckedChanged(object sender, EventArgs e)
         {
-            this.RefreshDSPGridData2();
+            this.RefreshDSPGridDataFromRadioButtons();
         }
 
         private void radioButtonSeason2_CheckedChanged(object sender, EventArgs e)
         {
-            this.RefreshDSPGridData2();
+            this.RefreshDSPGridDataFromRadioButtons();
         }
 
         private void radioButtonSeason3_CheckedChanged(object sender, EventArgs e)
         {
-            this.RefreshDSPGridData2();
+            this.RefreshDSPGridDataFromRadioButtons();
         }
 
         private void radioButtonSeason4_CheckedChanged(object sender, EventArgs e)
         {
-            this.RefreshDSPGridData2();
+            this.RefreshDSPGridDataFromRadioButtons();
         }
 
         private void radioButtonDayType1_CheckedChanged(object sender, EventArgs e)
         {
-            this.RefreshDSPGridData2();
+            this.RefreshDSPGridDataFromRadioButtons();
         }
 
         private void radioButtonDayType2_CheckedChanged(object sender, EventArgs e)
         {
-            this.RefreshDSPGridData2();
+            this.RefreshDSPGridDataFromRadioButtons();
         }
 
         private void radioButtonDayType3_CheckedChanged(object sender, EventArgs e)
         {
-            this.RefreshDSPGridData2();
+            this.RefreshDSPGridDataFromRadioButtons();
         }
 
         private void radioButtonDayType4_CheckedChanged(object sender, EventArgs e)
         {
-            this.RefreshDSPGridData2();
+            this.RefreshDSPGridDataFromRadioButtons();
         }
 
         private void radioButtonSeason1_CheckedChanged_1(object sender, EventArgs e)
         {
-            this.RefreshDSPGridData2();
+            this.RefreshDSPGridDataFromRadioButtons();
         }
 
         private void radioButtonSeason2_CheckedChanged_1(object sender, EventArgs e)
         {
-            this.RefreshDSPGridData2();
+            this.RefreshDSPGridDataFromRadioButtons();
         }
 
         private void radioButtonSeason3_CheckedChanged_1(object sender, EventArgs e)
         {
-            this.RefreshDSPGridData2();
+            this.RefreshDSPGridDataFromRadioButtons();
         }
 
         private void radioButtonSeason4_CheckedChanged_1(object sender, EventArgs e)
         {
-            this.RefreshDSPGridData2();
+            this.RefreshDSPGridDataFromRadioButtons();
         }
 
         private void buttonCancel_Click(object sender, EventArgs e)
@@ -1278,12 +1278,12 @@ namespace WindowsApplication2
 
         private void radioButtonShowAllSeasons_CheckedChanged(object sender, EventArgs e)
         {
-            this.RefreshDSPGridData2();
+            this.RefreshDSPGridDataFromRadioButtons();
         }
 
         private void radioButtonShowAllDayTypes_CheckedChanged(object sender, EventArgs e)
         {
-            this.RefreshDSPGridData2();
+            this.RefreshDSPGridDataFromRadioButtons();
         }
 
         private void comboBox4_SelectedIndexChanged(object sender, EventArgs e)

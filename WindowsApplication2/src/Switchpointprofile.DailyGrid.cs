@@ -17,7 +17,7 @@ namespace WindowsApplication2
 		/// season and day type radio buttons. The timeline groups 0, 1 and 2 are emptied first so
 		/// that only the new points are drawn.
 		/// </summary>
-		private void RefreshDSPGridData2()
+		private void RefreshDSPGridDataFromRadioButtons()
 		{
 		/////////////borra los alarmpoints
 		for(byte i=0;i<meterDailySwitchpointControl1.SPs.getCount(0);)
@@ -66,10 +66,10 @@ namespace WindowsApplication2
 			meterDailySwitchpointControl1.Invalidate();
 		}		
 
-		bool ASD=false;//day type
-		bool ASD2=false;//season
-		byte AsdA=0;//day
-		byte AsdB=0;//season
+		bool DayTypeChecked=false;
+		bool SeasonChecked=false;
+		byte dayTypeNow=0;
+		byte seasonNow=0;
 		// Holds the filtered copy of the meter's switch points before sorting; APArrayIndex counts
 		// how many were kept.
 		DSPStruct [] APArray = new DSPStruct[256];
@@ -80,56 +80,56 @@ namespace WindowsApplication2
 		CDailySwitchPoint AP=new CDailySwitchPoint();
 		if(radioButtonSeason1.Checked)
 		{
-			ASD2=true;
-			AsdB=0;
+			SeasonChecked=true;
+			seasonNow=0;
 		}
 		if(radioButtonSeason2.Checked)
 		{
-			ASD2=true;
-			AsdB=1;
+			SeasonChecked=true;
+			seasonNow=1;
 		}
 		if(radioButtonSeason3.Checked)
 		{
-			ASD2=true;
-			AsdB=2;
+			SeasonChecked=true;
+			seasonNow=2;
 		}
 		if(radioButtonSeason4.Checked)
 		{
-			ASD2=true;
-			AsdB=3;
+			SeasonChecked=true;
+			seasonNow=3;
 		}
 		if(radioButtonDayType1.Checked)
 		{
-			ASD=true;
-			AsdA=0;
+			DayTypeChecked=true;
+			dayTypeNow=0;
 		}
 		if(radioButtonDayType2.Checked)
 		{
-			ASD=true;
-			AsdA=1;
+			DayTypeChecked=true;
+			dayTypeNow=1;
 		}
 		if(radioButtonDayType3.Checked)
 		{
-			ASD=true;
-			AsdA=2;
+			DayTypeChecked=true;
+			dayTypeNow=2;
 		}
 		if(radioButtonDayType4.Checked)
 		{
-			ASD=true;
-			AsdA=3;
+			DayTypeChecked=true;
+			dayTypeNow=3;
 		}
 		// With both "show all" options checked, both filters are turned off so that every switch
 		// point is listed.
 		if(radioButtonShowAllSeasons.Checked && radioButtonShowAllDayTypes.Checked)
 		{
-			ASD=false;
-			ASD2=false;
+			DayTypeChecked=false;
+			SeasonChecked=false;
 		}
 		
 		APArrayCount=mio.getDailySPCount();
 		// Exactly one of the four cases below applies: no filter, season only, day type only, or
 		// both.
-		if(!ASD2 && !ASD)
+		if(!SeasonChecked && !DayTypeChecked)
 		{
 			for(j=0;j<APArrayCount;j++)
 			{
@@ -147,13 +147,13 @@ namespace WindowsApplication2
 		{
 			
 
-			if(ASD2 && !ASD)
+			if(SeasonChecked && !DayTypeChecked)
 			{
 				for(j=0;j<APArrayCount;j++)
 				{
 				
 					AP=mio.getDailySwitchpoint(j);
-					if(AP.spSeason==AsdB)
+					if(AP.spSeason==seasonNow)
 					{
 						APArray[APArrayIndex].hour=AP.spHour;
 						APArray[APArrayIndex].quarter=AP.spQuarter;
@@ -164,14 +164,14 @@ namespace WindowsApplication2
 					}
 				}
 			}
-			if(!ASD2)
+			if(!SeasonChecked)
 			{
-				if(ASD)
+				if(DayTypeChecked)
 				{
 					for(j=0;j<APArrayCount;j++)
 					{
 						AP=mio.getDailySwitchpoint(j);
-						if(AP.spDayType==AsdA)
+						if(AP.spDayType==dayTypeNow)
 						{
 							APArray[APArrayIndex].hour=AP.spHour;
 							APArray[APArrayIndex].quarter=AP.spQuarter;
@@ -183,14 +183,14 @@ namespace WindowsApplication2
 					}
 				}
 			}
-			if(ASD2)
+			if(SeasonChecked)
 			{
-				if(ASD)
+				if(DayTypeChecked)
 				{
 					for(j=0;j<APArrayCount;j++)
 					{
 						AP=mio.getDailySwitchpoint(j);
-						if(AP.spDayType==AsdA && AP.spSeason==AsdB)
+						if(AP.spDayType==dayTypeNow && AP.spSeason==seasonNow)
 						{
 							APArray[APArrayIndex].hour=AP.spHour;
 							APArray[APArrayIndex].quarter=AP.spQuarter;
@@ -386,8 +386,8 @@ namespace WindowsApplication2
 		}
 		}
 		/// <summary>
-		/// Same rebuild as RefreshDSPGridData2, but the season and day type filters come from the
-		/// text of comboBoxInfoSeason and comboBoxInfoDayTypes.
+		/// Same rebuild as RefreshDSPGridDataFromRadioButtons, but the season and day type filters
+		/// come from the text of comboBoxInfoSeason and comboBoxInfoDayTypes.
 		/// </summary>
 		private void RefreshDSPGridData()
 		{
@@ -438,10 +438,10 @@ namespace WindowsApplication2
 			meterDailySwitchpointControl1.Invalidate();
 		}		
 
-		bool ASD=false;//day type
-		bool ASD2=false;//season
-		byte AsdA=0;//day
-		byte AsdB=0;//season
+		bool DayTypeChecked=false;
+		bool SeasonChecked=false;
+		byte dayTypeNow=0;
+		byte seasonNow=0;
 		DSPStruct [] APArray = new DSPStruct[256];
 		byte APArrayIndex=0;
 		byte APArrayCount=0;
@@ -449,36 +449,36 @@ namespace WindowsApplication2
 		byte APArraySeasonTempCount=0;
 		CDailySwitchPoint AP=new CDailySwitchPoint();
 		// An empty season box means no season filter. Otherwise the selected text is looked up
-		// among the first four items. If none matches, AsdB ends at 4 and no switch point passes
-		// the filter.
+		// among the first four items. If none matches, seasonNow ends at 4 and no switch point
+		// passes the filter.
 		if(comboBoxInfoSeason.Text!="")
 		{
-			ASD2=true;
-			AsdB=0;
-			for(;AsdB<4;AsdB++)
+			SeasonChecked=true;
+			seasonNow=0;
+			for(;seasonNow<4;seasonNow++)
 			{
-				if(comboBoxInfoSeason.Items[AsdB].ToString()==comboBoxInfoSeason.Text)
+				if(comboBoxInfoSeason.Items[seasonNow].ToString()==comboBoxInfoSeason.Text)
 				{
 					break;
 				}
 			}
 		}
-		// The day type box works the same way and leaves AsdA at 4 when its text matches none of
-		// the first four items.
+		// The day type box works the same way and leaves dayTypeNow at 4 when its text matches
+		// none of the first four items.
 		if(comboBoxInfoDayTypes.Text!="")
 		{
-			ASD=true;
-			AsdA=0;
-			for(;AsdA<4;AsdA++)
+			DayTypeChecked=true;
+			dayTypeNow=0;
+			for(;dayTypeNow<4;dayTypeNow++)
 			{
-				if(comboBoxInfoDayTypes.Items[AsdA].ToString()==comboBoxInfoDayTypes.Text)
+				if(comboBoxInfoDayTypes.Items[dayTypeNow].ToString()==comboBoxInfoDayTypes.Text)
 				{
 					break;
 				}
 			}
 		}
 		APArrayCount=mio.getDailySPCount();
-		if(!ASD2 && !ASD)
+		if(!SeasonChecked && !DayTypeChecked)
 		{
 			for(j=0;j<APArrayCount;j++)
 			{
@@ -496,13 +496,13 @@ namespace WindowsApplication2
 		{
 			
 
-			if(ASD2 && !ASD)
+			if(SeasonChecked && !DayTypeChecked)
 			{
 				for(j=0;j<APArrayCount;j++)
 				{
 				
 					AP=mio.getDailySwitchpoint(j);
-					if(AP.spSeason==AsdB)
+					if(AP.spSeason==seasonNow)
 					{
 						APArray[APArrayIndex].hour=AP.spHour;
 						APArray[APArrayIndex].quarter=AP.spQuarter;
@@ -513,14 +513,14 @@ namespace WindowsApplication2
 					}
 				}
 			}
-			if(!ASD2)
+			if(!SeasonChecked)
 			{
-				if(ASD)
+				if(DayTypeChecked)
 				{
 					for(j=0;j<APArrayCount;j++)
 					{
 						AP=mio.getDailySwitchpoint(j);
-						if(AP.spDayType==AsdA)
+						if(AP.spDayType==dayTypeNow)
 						{
 							APArray[APArrayIndex].hour=AP.spHour;
 							APArray[APArrayIndex].quarter=AP.spQuarter;
@@ -532,14 +532,14 @@ namespace WindowsApplication2
 					}
 				}
 			}
-			if(ASD2)
+			if(SeasonChecked)
 			{
-				if(ASD)
+				if(DayTypeChecked)
 				{
 					for(j=0;j<APArrayCount;j++)
 					{
 						AP=mio.getDailySwitchpoint(j);
-						if(AP.spDayType==AsdA && AP.spSeason==AsdB)
+						if(AP.spDayType==dayTypeNow && AP.spSeason==seasonNow)
 						{
 							APArray[APArrayIndex].hour=AP.spHour;
 							APArray[APArrayIndex].quarter=AP.spQuarter;
@@ -558,7 +558,7 @@ namespace WindowsApplication2
 		APArraySeasonTempCount=APArrayIndex;
 		APArrayIndex=0;
 		DSPStruct TMP;
-		// Same ordering as in RefreshDSPGridData2: ascending by hour, then by quarter.
+		// Same ordering as in RefreshDSPGridDataFromRadioButtons: ascending by hour, then quarter.
 		for(;APArrayIndex<APArraySeasonTempCount;APArrayIndex++)
 		{
 			for(j=0;j<APArraySeasonTempCount;j++)

@@ -943,7 +943,7 @@ namespace WindowsApplication2
 			{
 				radioButtonDayType4.Checked=true;
 			}
-			RefreshDSPGridData2();
+			RefreshDSPGridDataFromRadioButtons();
 		}//*********************************************************
 		//Function that checks whether there is mentioned switchpoint
 		//*********************************************************
