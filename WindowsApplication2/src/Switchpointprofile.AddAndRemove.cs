@@ -302,64 +302,64 @@ namespace WindowsApplication2
 		}
 
 		/// <summary>
-		/// Clears the three categories (day types, seasons, functions) from the chart, then
+		/// Clears the three categories (tariffs, relay 1, relay 2) from the chart, then
 		/// rebuilds the info table from the daily points filtered by the chosen season and/or day
 		/// type.
 		/// </summary>
 		private void button8_Click(object sender, System.EventArgs e)
 		{
-			//DAYTYPES
-			byte hhh;
-			// hhh stays 0, so each pass removes the first entry until the category is empty.
-			for(hhh = 0; hhh < this.meterDailySwitchpointControl1.SPs.getCount(0); )
+			//TARIFFS
+			byte first;
+			// first stays 0, so each pass removes the first entry until the category is empty.
+			for(first = 0; first < this.meterDailySwitchpointControl1.SPs.getCount(0); )
 			{
-				this.meterDailySwitchpointControl1.SPs.RemoveAt(0, hhh);
+				this.meterDailySwitchpointControl1.SPs.RemoveAt(0, first);
 				this.meterDailySwitchpointControl1.Invalidate();
 			}
-			//SEASONS
-			for(hhh = 0; hhh < this.meterDailySwitchpointControl1.SPs.getCount(1); )
+			//RELAY 1
+			for(first = 0; first < this.meterDailySwitchpointControl1.SPs.getCount(1); )
 			{
-				this.meterDailySwitchpointControl1.SPs.RemoveAt(1, hhh);
+				this.meterDailySwitchpointControl1.SPs.RemoveAt(1, first);
 				this.meterDailySwitchpointControl1.Invalidate();
 			}
-			//FUNCTIONS
-			for(hhh = 0; hhh < this.meterDailySwitchpointControl1.SPs.getCount(2); )
+			//RELAY 2
+			for(first = 0; first < this.meterDailySwitchpointControl1.SPs.getCount(2); )
 			{
-				this.meterDailySwitchpointControl1.SPs.RemoveAt(2, hhh);
+				this.meterDailySwitchpointControl1.SPs.RemoveAt(2, first);
 				this.meterDailySwitchpointControl1.Invalidate();
 			}
-			for(hhh = 0; hhh < this.meterDailySwitchpointControl1.SPs.getCount(0); )
+			for(first = 0; first < this.meterDailySwitchpointControl1.SPs.getCount(0); )
 			{
-				this.meterDailySwitchpointControl1.SPs.RemoveAt(0, hhh);
+				this.meterDailySwitchpointControl1.SPs.RemoveAt(0, first);
 				this.meterDailySwitchpointControl1.Invalidate();
 			}
-			//SEASONS
-			for(hhh = 0; hhh < this.meterDailySwitchpointControl1.SPs.getCount(1); )
+			//RELAY 1
+			for(first = 0; first < this.meterDailySwitchpointControl1.SPs.getCount(1); )
 			{
-				this.meterDailySwitchpointControl1.SPs.RemoveAt(1, hhh);
+				this.meterDailySwitchpointControl1.SPs.RemoveAt(1, first);
 				this.meterDailySwitchpointControl1.Invalidate();
 			}
-			//FUNCTIONS
-			for(hhh = 0; hhh < this.meterDailySwitchpointControl1.SPs.getCount(2); )
+			//RELAY 2
+			for(first = 0; first < this.meterDailySwitchpointControl1.SPs.getCount(2); )
 			{
-				this.meterDailySwitchpointControl1.SPs.RemoveAt(2, hhh);
+				this.meterDailySwitchpointControl1.SPs.RemoveAt(2, first);
 				this.meterDailySwitchpointControl1.Invalidate();
 			}
-			for(hhh = 0; hhh < this.meterDailySwitchpointControl1.SPs.getCount(0); )
+			for(first = 0; first < this.meterDailySwitchpointControl1.SPs.getCount(0); )
 			{
-				this.meterDailySwitchpointControl1.SPs.RemoveAt(0, hhh);
+				this.meterDailySwitchpointControl1.SPs.RemoveAt(0, first);
 				this.meterDailySwitchpointControl1.Invalidate();
 			}
-			//SEASONS
-			for(hhh = 0; hhh < this.meterDailySwitchpointControl1.SPs.getCount(1); )
+			//RELAY 1
+			for(first = 0; first < this.meterDailySwitchpointControl1.SPs.getCount(1); )
 			{
-				this.meterDailySwitchpointControl1.SPs.RemoveAt(1, hhh);
+				this.meterDailySwitchpointControl1.SPs.RemoveAt(1, first);
 				this.meterDailySwitchpointControl1.Invalidate();
 			}
-			//FUNCTIONS
-			for(hhh = 0; hhh < this.meterDailySwitchpointControl1.SPs.getCount(2); )
+			//RELAY 2
+			for(first = 0; first < this.meterDailySwitchpointControl1.SPs.getCount(2); )
 			{
-				this.meterDailySwitchpointControl1.SPs.RemoveAt(2, hhh);
+				this.meterDailySwitchpointControl1.SPs.RemoveAt(2, first);
 				this.meterDailySwitchpointControl1.Invalidate();
 			}
 
