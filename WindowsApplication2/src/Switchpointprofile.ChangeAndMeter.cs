@@ -466,10 +466,7 @@ namespace WindowsApplication2
                     }
                     InformationForm form2 = new InformationForm();
                     form2.label1.Text = this.comboBox1.Items[68].ToString();
-                    // This buffer is replaced on the next line by the array from
-                    // GetIntervalsArray, so only that array's contents are sent.
-                    Array data = new byte[this.mio.getDataSize()];
-                    data = this.mio.GetIntervalsArray();
+                    Array data = this.mio.GetIntervalsArray();
                     int limitint = this.mio.getDataSize();
                     // limit[0] carries the data length to send; limit[1] starts at 0 as the status
                     // slot.

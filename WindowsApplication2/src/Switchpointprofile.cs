@@ -86,14 +86,12 @@ namespace WindowsApplication2
 
 			if(profile == true)
 			{
-				Byte[] dummy = new Byte[300];
-				dummy = this.mio.GetIntervalsArray();
+				Byte[] dummy = this.mio.GetIntervalsArray();
 				this.RezervMio.ParseIntervalsArray(dummy, this.mio.getDataSize());
 			}
 			else
 			{
-				Byte[] dummy = new Byte[300];
-				dummy = this.mio.GetIntervalsArray();
+				Byte[] dummy = this.mio.GetIntervalsArray();
 				this.RezervMio.ParseIntervalsArray(dummy, this.mio.getDataSize());
 			}
 
@@ -147,8 +145,7 @@ namespace WindowsApplication2
 			// one-off points alone do not trigger it.
 			if(profile == true)
 			{
-				Byte[] dummy = new Byte[300];
-				dummy = this.mio.GetIntervalsArray();
+				Byte[] dummy = this.mio.GetIntervalsArray();
 				this.RezervMio2.ParseIntervalsArray(dummy, this.mio.getDataSize());
 			}
 		}
@@ -206,7 +203,6 @@ namespace WindowsApplication2
 			
 			int i;
 			Byte[] arr;
-			arr = new byte[this.mio.getDataSize()];
 			arr = this.mio.GetIntervalsArray();
 			// Block format: this marker, then one decimal byte value per line, then "intervals
 			// data end:". _LoadProfile_ reads it back with Convert.ToByte, so each line must stay
@@ -261,7 +257,6 @@ namespace WindowsApplication2
 
 			int p;
 			Byte[] arr2;
-			arr2 = new byte[this.mio.getDataSize()];
 			arr2 = this.mio.GetIntervalsArray();
 			sw.WriteLine("intervals data begin:");
 				
@@ -338,7 +333,6 @@ namespace WindowsApplication2
 			else
 			{
 				Byte[] arr_spec2;
-				arr_spec2 = new byte[this.RezervMio.getDataSize()];
 				arr_spec2 = this.RezervMio.GetIntervalsArray();
 				this.mio.ParseIntervalsArray(arr_spec2, this.RezervMio.getDataSize());
 			}
