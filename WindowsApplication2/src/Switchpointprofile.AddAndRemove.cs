@@ -733,14 +733,12 @@ namespace WindowsApplication2
 			//checking day types
 
 			byte i = 0;
-			i = 0;
 			for(i = 0; i < 4; i++)
 				if(this.comboBoxDSPDayTypes.Items[i].ToString() == this.comboBoxDSPDayTypes.Text.ToString())
 					break;
 			// The position in the list becomes the code. If the text matches no item the code is
 			// 4.
 			this.ForChangeStruct.daytype = i;
-			i = 0;
 			for(i = 0; i < 4; i++)
 				if(this.comboBoxDSPSeasons.Items[i].ToString() == this.comboBoxDSPSeasons.Text.ToString())
 					break;

@@ -404,11 +404,10 @@ namespace WindowsApplication2
         private void buttonLoadfromMeter_Click(object sender, EventArgs e)
         {
             InformationForm form1 = new InformationForm();
-            int count = 0;
             // The 300-byte buffer caps how much of the schedule can be read.
             Array data = new byte[300];
             int[] limit = new int[2];
-            limit[0] = count;
+            limit[0] = 0;
             limit[1] = 0;
             form1.label1.Text = this.comboBox1.Items[61].ToString();
             form1.SetTariffCommDevice(ref this.axTariffCom2);
@@ -467,10 +466,9 @@ namespace WindowsApplication2
                     InformationForm form2 = new InformationForm();
                     form2.label1.Text = this.comboBox1.Items[68].ToString();
                     Array data = this.mio.GetIntervalsArray();
-                    int limitint = this.mio.getDataSize();
                     // limit[0] carries the data length to send; limit[1] starts at 0 as the status
                     // slot.
-                    int[] limit = new int[] { limitint, 0 };
+                    int[] limit = new int[] { this.mio.getDataSize(), 0 };
                     form2.SetTariffCommDevice(ref this.axTariffCom2);
                     // Action 2 is the write to the meter, matching action 1 used for reading.
                     form2.SetActionNumber(2);
@@ -527,7 +525,6 @@ namespace WindowsApplication2
         /// </summary>
         private void buttonChange_Click(object sender, EventArgs e)
         {
-            bool flag;
             if (this.comboBox6.Text == "")
             {
                 MessageBox.Show(this.comboBox1.Items[19].ToString());
@@ -563,7 +560,6 @@ namespace WindowsApplication2
                 bool ComboBoxR1 = false;
                 bool ComboBoxR2 = false;
                 byte _spFunction = 0;
-                byte num3 = 0;
                 byte i = 0;
                 // Items[15] is the "none" text. Any other tariff text has to be a number, or
                 // Convert.ToByte throws.
@@ -654,9 +650,8 @@ namespace WindowsApplication2
                     {
                         i = (byte)(i + 1);
                     }
-                    num3 = i;
                     CDailySwitchPoint cDailySwitchPoint = new CDailySwitchPoint();
-                    cDailySwitchPoint.spDayType = num3;
+                    cDailySwitchPoint.spDayType = i;
                     cDailySwitchPoint.spHour = Convert.ToByte(this.comboBox6.Text);
                     i = 0;
                     while ((((int)i < 4) && (this.comboBox7.Items[i].ToString() != this.comboBox7.Text)))
@@ -673,8 +668,7 @@ namespace WindowsApplication2
                     cDailySwitchPoint.spFunction = Convert.ToByte(_spFunction);
                     // A point that is identical to one already stored is refused before anything
                     // is removed.
-                    flag = this.DSPExists(cDailySwitchPoint);
-                    if (flag)
+                    if (this.DSPExists(cDailySwitchPoint))
                     {
                         MessageBox.Show(this.comboBox1.Items[63].ToString());
                         return;
@@ -798,7 +792,6 @@ namespace WindowsApplication2
                     byte j;
                     CYearlySwitchPoint cYearlySwitchPoint = new CYearlySwitchPoint();
                     int i = 0;
-                    i = 0;
                     // Item indexes become the stored codes. An unmatched text runs the index past
                     // the list, and reading Items out of range throws.
                     while (i <= 12)
@@ -986,7 +979,6 @@ namespace WindowsApplication2
                         CNonRepeatingSwitchPoint cNonRepeatingSwitchPoint = new CNonRepeatingSwitchPoint();
                         int i = 0;
                         int j = 0;
-                        i = 0;
                         while (i < 99)
                         {
                             if (this.comboBoxNRSPYear.Items[i].ToString() != this.comboBoxNRSPYear.Text)

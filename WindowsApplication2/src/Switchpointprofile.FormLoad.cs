@@ -173,7 +173,6 @@ namespace WindowsApplication2
 			}
 
 			//Read switchpoint profile from file
-			cfgfilecount=0;	
 			// Each header line is followed by its value line. The ++cfgfilecount inside a match
 			// consumes that value, so it is never tested as a header. A value of "?" means the
 			// setting is unset.
@@ -495,8 +494,6 @@ namespace WindowsApplication2
 			DateTime today=monthCalendar1.SelectionStart;
 			//Return month
 			string Month=today.Month.ToString();
-			//Return day of week
-			string DayOfWeek=today.DayOfWeek.ToString();
 			//Return day nunmber
 			string DayNumber=today.Day.ToString();
 			//Convert DayOfWeek to byte
@@ -547,8 +544,6 @@ namespace WindowsApplication2
 		private void monthCalendar2_DateChanged(object sender, System.Windows.Forms.DateRangeEventArgs e)
 		{
 			DateTime today=monthCalendar2.SelectionStart;
-			//Return year
-			string Year=today.Year.ToString();
 			//Return month
 			string Month=today.Month.ToString();
 			//Return day
@@ -858,10 +853,9 @@ namespace WindowsApplication2
 					break;
 				}
 			}
-			byte _spDayType=DayT;
 			MeterIO.CDailySwitchPoint csp=new MeterIO.CDailySwitchPoint();
 			//spDayType - type of days
-            csp.spDayType = _spDayType;
+            csp.spDayType = DayT;
 			//spHour - hour
             csp.spHour = Convert.ToByte(comboBox6.Text);
 			

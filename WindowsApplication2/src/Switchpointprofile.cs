@@ -174,11 +174,9 @@ namespace WindowsApplication2
 		private bool _FileExists_(string filename)
 		{
 			System.IO.FileInfo fi = new System.IO.FileInfo(filename);
-			bool i;
 			if (fi.Exists)
 			{
-				i = true;
-				return(i);
+				return(true);
 			}
 			else
 			{
