@@ -649,7 +649,7 @@ namespace WindowsApplication2
 			else
 				this.comboBox6.Text = currRow[comboBox1.Items[3].ToString()].ToString();
 
-			this.ForChangeStruct.hour = Convert.ToByte(comboBox6.Text.ToString());
+			this.ForChangeStruct.hour = Convert.ToByte(comboBox6.Text);
 			//parse Minute:
 			if(currRow[comboBox1.Items[4].ToString()].ToString() == "0")
 			{
@@ -734,13 +734,13 @@ namespace WindowsApplication2
 
 			byte i = 0;
 			for(i = 0; i < 4; i++)
-				if(this.comboBoxDSPDayTypes.Items[i].ToString() == this.comboBoxDSPDayTypes.Text.ToString())
+				if(this.comboBoxDSPDayTypes.Items[i].ToString() == this.comboBoxDSPDayTypes.Text)
 					break;
 			// The position in the list becomes the code. If the text matches no item the code is
 			// 4.
 			this.ForChangeStruct.daytype = i;
 			for(i = 0; i < 4; i++)
-				if(this.comboBoxDSPSeasons.Items[i].ToString() == this.comboBoxDSPSeasons.Text.ToString())
+				if(this.comboBoxDSPSeasons.Items[i].ToString() == this.comboBoxDSPSeasons.Text)
 					break;
 			this.ForChangeStruct.season = i;
 

@@ -658,14 +658,14 @@ namespace WindowsApplication2
                     {
                         i = (byte)(i + 1);
                     }
-                    cDailySwitchPoint.spQuarter = Convert.ToByte((int)i);
+                    cDailySwitchPoint.spQuarter = i;
                     i = 0;
                     while ((((int)i < 4) && (this.comboBoxDSPSeasons.Items[i].ToString() != this.comboBoxDSPSeasons.Text)))
                     {
                         i = (byte)(i + 1);
                     }
                     cDailySwitchPoint.spSeason = i;
-                    cDailySwitchPoint.spFunction = Convert.ToByte(_spFunction);
+                    cDailySwitchPoint.spFunction = _spFunction;
                     // A point that is identical to one already stored is refused before anything
                     // is removed.
                     if (this.DSPExists(cDailySwitchPoint))
@@ -1086,7 +1086,7 @@ namespace WindowsApplication2
                         i = 0;
                         while (i < this.mio.getNonRepeatingSPCount())
                         {
-                            temp = this.mio.getNonRepeatingSwitchPoint(Convert.ToByte((int)i));
+                            temp = this.mio.getNonRepeatingSwitchPoint(Convert.ToByte(i));
                             j = 1;
                             while (j <= 10)
                             {
@@ -1121,7 +1121,7 @@ namespace WindowsApplication2
                             }
                             if (check)
                             {
-                                this.mio.delNonRepeatingSwitchpoint(Convert.ToByte((int)i));
+                                this.mio.delNonRepeatingSwitchpoint(Convert.ToByte(i));
                                 break;
                             }
                             i++;

@@ -867,7 +867,7 @@ namespace WindowsApplication2
 				}
 			}
 			// Quarter is the zero-based position in comboBox7, so the third entry gives 2.
-			csp.spQuarter = Convert.ToByte(DayT);
+			csp.spQuarter = DayT;
 			for (DayT=0;DayT<4;DayT++)
 			{
 				if (comboBoxDSPSeasons.Items[DayT].ToString()==comboBoxDSPSeasons.Text)
@@ -876,7 +876,7 @@ namespace WindowsApplication2
 				}
 			}
             csp.spSeason = DayT;
-            csp.spFunction = Convert.ToByte(_spFunction);
+            csp.spFunction = _spFunction;
 
 			/*Check for existing if is all ready exist sumbit */
             if (DSPExists(csp))

@@ -351,30 +351,30 @@ namespace WindowsApplication2
 			NRSPCount = this.mio.getNonRepeatingSPCount();
 
 			//ishem instrukcii filtratsii
-			if (this.comboBoxInfoYear.Text.ToString() != this.comboBox1.Items[33].ToString()) 
+			if (this.comboBoxInfoYear.Text != this.comboBox1.Items[33].ToString()) 
 			{
 				YSPYear = true;
 				// Items 1 to 100 are searched; item 1 is the stored year 0 (2000), so Year is the
 				// item index less one. If none matches, Year ends at 100.
 				for (Year=0; Year<100; Year++)
 				{
-					if (this.comboBoxInfoYear.Items[Year+1].ToString() == this.comboBoxInfoYear.Text.ToString()) break;
+					if (this.comboBoxInfoYear.Items[Year+1].ToString() == this.comboBoxInfoYear.Text) break;
 				}
 			};
-			if (this.comboBoxInfoMonth_.Text.ToString() != this.comboBox1.Items[33].ToString())
+			if (this.comboBoxInfoMonth_.Text != this.comboBox1.Items[33].ToString())
 			{ 
 				YSPMonth = true;
 				for (Month=1; Month<=12; Month++)
 				{
-					if (this.comboBoxInfoMonth_.Items[Month].ToString() == this.comboBoxInfoMonth_.Text.ToString()) break;
+					if (this.comboBoxInfoMonth_.Items[Month].ToString() == this.comboBoxInfoMonth_.Text) break;
 				}
 			};
-			if (this.comboBoxInfoDayNumber.Text.ToString() != this.comboBox1.Items[33].ToString())
+			if (this.comboBoxInfoDayNumber.Text != this.comboBox1.Items[33].ToString())
 			{
 				YSPDay = true;
 				for (Day=1; Day<=31; Day++)
 				{
-					if (this.comboBoxInfoDayNumber.Items[Day].ToString() == this.comboBoxInfoDayNumber.Text.ToString()) break;
+					if (this.comboBoxInfoDayNumber.Items[Day].ToString() == this.comboBoxInfoDayNumber.Text) break;
 				}
 			};
 
@@ -712,32 +712,32 @@ namespace WindowsApplication2
 
 			YSPCount = this.mio.getYearlySPCount();
 
-			if (this.comboBoxInfoMonth.Text.ToString() != this.comboBox1.Items[33].ToString()) 
+			if (this.comboBoxInfoMonth.Text != this.comboBox1.Items[33].ToString()) 
 			{
 				YSPMonth = true;
 				for (Month=0; Month<12; Month++)
 				{
-					if (this.comboBoxInfoMonth.Items[Month].ToString() == this.comboBoxInfoMonth.Text.ToString()) break;
+					if (this.comboBoxInfoMonth.Items[Month].ToString() == this.comboBoxInfoMonth.Text) break;
 				}
 				// Index 0 is the first list item. A match there clears the flag, so that item also
 				// means no filter, like comboBox1 item 33.
 				if (Month==0) {YSPMonth = false;}
 			};
-			if (this.comboBoxInfoDayNumber_.Text.ToString() != this.comboBox1.Items[33].ToString())
+			if (this.comboBoxInfoDayNumber_.Text != this.comboBox1.Items[33].ToString())
 			{
 				YSPDay = true;
 				for (Day=0; Day<32; Day++)
 				{
-					if (this.comboBoxInfoDayNumber_.Items[Day].ToString() == this.comboBoxInfoDayNumber_.Text.ToString()) break;
+					if (this.comboBoxInfoDayNumber_.Items[Day].ToString() == this.comboBoxInfoDayNumber_.Text) break;
 				}
 				if (Day==0) {YSPDay = false;}
 			};
-			if (this.comboBoxInfoDoW.Text.ToString() != this.comboBox1.Items[33].ToString())
+			if (this.comboBoxInfoDoW.Text != this.comboBox1.Items[33].ToString())
 			{
 				YSPDayOfWeek = true;
 				for (DayOfWeek=0; DayOfWeek<7; DayOfWeek++)
 				{
-					if (this.comboBoxInfoDoW.Items[DayOfWeek].ToString() == this.comboBoxInfoDoW.Text.ToString()) break;
+					if (this.comboBoxInfoDoW.Items[DayOfWeek].ToString() == this.comboBoxInfoDoW.Text) break;
 				}
 				if (DayOfWeek == 0) {YSPDayOfWeek = false;}
 			};
