@@ -49,7 +49,7 @@ namespace WindowsApplication2
                 // Looks the function column text up in YSPFunctions from index 1 to 10. With no
                 // match the loop leaves j at 11, which no function code set in this dialog
                 // uses, so the first test fails and the day type and season lookups run next.
-                while ((int)j <= 10)
+                while (j <= 10)
                 {
                     if (row[this.comboBox1.Items[7].ToString()].ToString() != this.YSPFunctions[j])
                     {
@@ -73,7 +73,7 @@ namespace WindowsApplication2
                     // The function text may also be a prefix from comboBox1.Items[12] plus a day
                     // type name; codes 1 to 4 map to OldDayTypesNames[0..3].
                     j = 1;
-                    while ((int)j <= 4)
+                    while (j <= 4)
                     {
                         if (row[this.comboBox1.Items[7].ToString()].ToString() != string.Concat(this.comboBox1.Items[12], " ", this.OldDayTypesNames[j - 1].ToString()))
                         {
@@ -213,7 +213,7 @@ namespace WindowsApplication2
             {
                 cNonRepeatingSwitchPoint = this.mio.getNonRepeatingSwitchPoint(i);
                 j = 1;
-                while ((int)j <= 10)
+                while (j <= 10)
                 {
                     if (row[this.comboBox1.Items[7].ToString()].ToString() != this.YSPFunctions[j])
                     {
@@ -235,7 +235,7 @@ namespace WindowsApplication2
                 if (!check)
                 {
                     j = 1;
-                    while ((int)j <= 4)
+                    while (j <= 4)
                     {
                         if (row[this.comboBox1.Items[7].ToString()].ToString() != string.Concat(this.comboBox1.Items[12], " ", this.OldDayTypesNames[j - 1].ToString()))
                         {
@@ -646,7 +646,7 @@ namespace WindowsApplication2
                     // The index of the chosen text becomes the stored code. A text not in the
                     // first four items leaves the index at 4, and the point is built with that
                     // value.
-                    while ((((int)i < 4) && (this.comboBoxDSPDayTypes.Items[i].ToString() != this.comboBoxDSPDayTypes.Text)))
+                    while (i < 4 && this.comboBoxDSPDayTypes.Items[i].ToString() != this.comboBoxDSPDayTypes.Text)
                     {
                         i = (byte)(i + 1);
                     }
@@ -654,13 +654,13 @@ namespace WindowsApplication2
                     cDailySwitchPoint.spDayType = i;
                     cDailySwitchPoint.spHour = Convert.ToByte(this.comboBox6.Text);
                     i = 0;
-                    while ((((int)i < 4) && (this.comboBox7.Items[i].ToString() != this.comboBox7.Text)))
+                    while (i < 4 && this.comboBox7.Items[i].ToString() != this.comboBox7.Text)
                     {
                         i = (byte)(i + 1);
                     }
                     cDailySwitchPoint.spQuarter = i;
                     i = 0;
-                    while ((((int)i < 4) && (this.comboBoxDSPSeasons.Items[i].ToString() != this.comboBoxDSPSeasons.Text)))
+                    while (i < 4 && this.comboBoxDSPSeasons.Items[i].ToString() != this.comboBoxDSPSeasons.Text)
                     {
                         i = (byte)(i + 1);
                     }
@@ -699,7 +699,7 @@ namespace WindowsApplication2
                         j = 1;
                         // The index found for the function text is never read. The match below
                         // uses ForChangeStruct, the values captured when the row was selected.
-                        while ((((int)j <= 9) && (row[this.comboBox1.Items[7].ToString()].ToString() != this.DSPFunctions[j])))
+                        while (j <= 9 && row[this.comboBox1.Items[7].ToString()].ToString() != this.DSPFunctions[j])
                         {
                             j = (byte)(j + 1);
                         }
@@ -901,7 +901,7 @@ namespace WindowsApplication2
                         j = 1;
                         // The YSPFunctions names are matched here; a point whose function has no
                         // such name is matched by the form the grid shows for it.
-                        while ((((int)j <= 10) && (row[this.comboBox1.Items[7].ToString()].ToString() != this.YSPFunctions[j])))
+                        while (j <= 10 && row[this.comboBox1.Items[7].ToString()].ToString() != this.YSPFunctions[j])
                         {
                             j = (byte)(j + 1);
                         }
